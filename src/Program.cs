@@ -172,7 +172,7 @@ namespace GalneNex
 			// detached when a response is reported, otherwise it stays attached.
 			GlobalVariables.__gl01SocketProxy.SendCommand(new TELTANORSystem.ConstantsAndStructures.TELTANORDataStructures.ServerCommandInfo(GlobalVariables.__gl01SocketProxy.TaskInfo, "36", "01", "00", "N", TELTANORSystem.TELTANORNetBase.TELTANORClass.UserYear));
 			//now wait for a response from the server
-			if (GlobalMethods.ServerResponse(ServerResponseType: ref GlobalVariables.__ServerResponse))
+			if (GlobalMethods.ServerResponse(BooToCheckFor: ref GlobalVariables.__ServerResponse))
 				GlobalVariables.__gl01SCB.NotifyProcessCommand -= GlobalMethods.ProcessGLServerCommands;
 		}
 

@@ -5,12 +5,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TELTANORSystem.TELTANORNetBase;
-using TELTANORSystem.TELTANORNetBase.Security;
-using QSSNETBase;
 using System.Xml.Linq;
 using TELTANORSystem.Databases.GLDSYS;
-using TELTANORSystem.TELTANORNetBase.Configuration;
-using TELTANORSystem.TELTANORNetBase.Configuration.DataSourceConfiguration;
 using System.Timers;
 using GalneNex.Sockets;
 using GalneNex.Forms;
@@ -20,11 +16,7 @@ using TELTANORSystem.GUI.Controls;
 using TELTANORSystem;
 using TELTANORSystem.ConstantsAndStructures;
 using TELTANORSystem.ConstantsAndStructures.TELTANORDataStructures;
-using TELTANORSystem.ConstantsAndStructures.TELTANORDataAccessObjects;
-using TELTANORSystem.ConstantsAndStructures.TELTANORDataAccessObjects.Mappers;
-using TELTANORSystem.ConstantsAndStructures.TELTANORDataAccessObjects.Datasets;
 using TELTANORSystem.MasterfileRetriever;
-using TELTANORSystem.TELTANORNetBase.Configuration.Interfaces;
 
 namespace GalneNex
 {
@@ -707,50 +699,50 @@ namespace GalneNex
                 // records: four groups of a header plus three entries.
                 Array.Resize(ref searchResults, 16);
                 // 1 + 4 + 50 + 45 = 100 characters. The first two characters of the 45 fill the
-                // version field, e.g. "RC".
+                // version field (blank); the group code, e.g. "RC", follows at 57 as Category1.
                 searchResults[0] = FromString("G" + "    " + "APY Jobs/Processes".PadRight(50) +
-                                                   "RC".PadRight(45));
+                                                   "  RC".PadRight(45));
 
                 searchResults[1] = FromString("FOP01" + "APY Profiles".PadRight(50) +
-                                                   "RC".PadRight(45));
+                                                   "  RC".PadRight(45));
 
                 searchResults[2] = FromString("FOP02" + "APY Processing".PadRight(50) +
-                                                   "RC".PadRight(45));
+                                                   "  RC".PadRight(45));
                 searchResults[3] = FromString("FOP03" + "APY Session Logs".PadRight(50) +
-                                                   "RC".PadRight(45));
+                                                   "  RC".PadRight(45));
 
                 searchResults[4] = FromString("G" + "    " + "VND Jobs/Processes".PadRight(50) +
-                                                   "RD".PadRight(45));
+                                                   "  RD".PadRight(45));
 
                 searchResults[5] = FromString("FOP04" + "VND Profiles".PadRight(50) +
-                                                   "RD".PadRight(45));
+                                                   "  RD".PadRight(45));
 
                 searchResults[6] = FromString("FOP05" + "VND Processing".PadRight(50) +
-                                                   "RD".PadRight(45));
+                                                   "  RD".PadRight(45));
                 searchResults[7] = FromString("FOP06" + "VND Session Logs".PadRight(50) +
-                                                   "RD".PadRight(45));
+                                                   "  RD".PadRight(45));
 
                 searchResults[8] = FromString("G" + "    " + "PAY Jobs/Processes".PadRight(50) +
-                                                   "RE".PadRight(45));
+                                                   "  RE".PadRight(45));
 
                 searchResults[9] = FromString("FOP07" + "PAY Profiles".PadRight(50) +
-                                                   "RE".PadRight(45));
+                                                   "  RE".PadRight(45));
 
                 searchResults[10] = FromString("FOP08" + "PAY Processing".PadRight(50) +
-                                                   "RE".PadRight(45));
+                                                   "  RE".PadRight(45));
                 searchResults[11] = FromString("FOP09" + "PAY Session Logs".PadRight(50) +
-                                                   "RE".PadRight(45));
+                                                   "  RE".PadRight(45));
 
                 searchResults[12] = FromString("G" + "    " + "Custom Jobs/Processes".PadRight(50) +
-                                                   "CU".PadRight(45));
+                                                   "  CU".PadRight(45));
 
                 searchResults[13] = FromString("FOP10" + "Custom Profiles".PadRight(50) +
-                                                   "CU".PadRight(45));
+                                                   "  CU".PadRight(45));
 
                 searchResults[14] = FromString("FOP11" + "Custom Processing".PadRight(50) +
-                                                   "CU".PadRight(45));
+                                                   "  CU".PadRight(45));
                 searchResults[15] = FromString("FOP12" + "Custom Session Logs".PadRight(50) +
-                                                   "CU".PadRight(45));
+                                                   "  CU".PadRight(45));
                 return searchResults;
             }
 

@@ -4,17 +4,13 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using TELTANORSystem.GUI.Controls;
-using TELTANORSystem.ImportExport;
 using System.Text.RegularExpressions;
-using TELTANORSystem.Global.CodeProject;
 using TELTANORSystem.TELTANORNetBase;
-using TELTANORSystem.TELTANORNetLogBook;
 using System.Collections.Generic;
 using TELTANORSystem.ConstantsAndStructures;
 using GalneNex.Shared;
 using GalneNex.UserControls;
-using TELTANORSystem.DataLayer;
-using static PRDProcessServerCalls;
+using static GalneNex.PRDProcessServerCalls;
 using System.Diagnostics;
 using System.IO;
 
@@ -217,6 +213,26 @@ namespace GalneNex.Reports
             strData.Append(GlobalMethods.ZeroPad(_ColFieldPos, 2));
 
             return strData.ToString();
+        }
+
+        /// <summary>
+        /// Sets _MultiDist when CHGDIS lets the user reach a district other than the own one, and
+        /// shows the districts the user may reach as the user-security text.
+        /// </summary>
+        private void SetupUserSecSecurity()
+        {
+            string reach = "";
+            for (int i = 1; i <= 99; i++)
+            {
+                if (UserSecurity.CHGDIS.HasAccess(i))
+                {
+                    reach = reach + (reach == "" ? "" : ",") + GlobalMethods.ZeroPad(i.ToString(), 2);
+                    if (i != Convert.ToInt32(TELTANORClass.UserDiNo))
+                        _MultiDist = true;
+                }
+            }
+            _UserSec = "CHGDIS: " + reach;
+            GlobalVariables.__frmReport.DisplayUserSec(_UserSec);
         }
 
         private string GetDistString()

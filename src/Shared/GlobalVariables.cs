@@ -2,21 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TELTANORSystem.TELTANORNetBase;
-using TELTANORSystem.Registry;
-using TELTANORSystem.TELTANORNetBase.Configuration;
 using GalneNex.Sockets;
 using GalneNex.Forms;
 using TELTANORSystem;
 using TELTANORSystem.ConstantsAndStructures;
 using TELTANORSystem.ConstantsAndStructures.TELTANORDataStructures;
-using TELTANORSystem.ConstantsAndStructures.TELTANORDataAccessObjects;
-using TELTANORSystem.ConstantsAndStructures.TELTANORDataAccessObjects.Datasets;
 using TELTANORSystem.MasterfileRetriever;
-using TELTANORSystem.TELTANORDataManager.Applications;
 using TELTANORSystem.TELTANORDataManager;
 using TELTANORSystem.GUI.Controls;
-using TELTANORSystem.TELTANORNetBase.Configuration.Interfaces;
-using TELTANORSystem.TELTANORNetBase.Security;
 
 namespace GalneNex.Shared
 {

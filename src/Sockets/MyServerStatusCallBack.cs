@@ -1,5 +1,5 @@
 using System;
-using QSSSystem.QSSNetBase;
+using TELTANORSystem.TELTANORNetBase;
 using GalneNex.Shared;
 namespace GalneNex.Sockets
 {

@@ -1,6 +1,6 @@
 using System;
-using QSSSystem.QSSNetBase;
-using QSSSystem.QSSNetBase.QSSSocketProxy;
+using TELTANORSystem.TELTANORNetBase;
+using static TELTANORSystem.TELTANORNetBase.TELTANORSocketProxy;
 using GalneNex.Shared;
 
 namespace GalneNex.Sockets

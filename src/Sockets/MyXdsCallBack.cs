@@ -1,6 +1,5 @@
 using System;
-using QSSSystem.QSSNetBase;
-using QSSSystem.QSSNetBase.QSSXDSProxy;
+using TELTANORSystem.TELTANORNetBase;
 namespace GalneNex.Sockets
 {
     /// <summary>

@@ -16,6 +16,20 @@ namespace GalneNex.UserControls
 	    }
 
 		/// <summary>
+		/// Lists, as "NN - name", each district of the district master for the user's year that the
+		/// user may reach.
+		/// </summary>
+		private void ucDistricts_Load(object sender, EventArgs e)
+		{
+			foreach (var entry in Shared.GlobalVariables.__dctDistrict.Values)
+			{
+				var district = (TELTANORSystem.Databases.GLDSYS.DISTRICT)entry;
+				if (district.YrNo == TELTANORSystem.TELTANORNetBase.TELTANORClass.UserYear && int.TryParse(district.No, out int no) && UserSecurity.CHGDIS.HasAccess(no))
+					this.qlstBxFrom.Items.Add(Shared.GlobalMethods.ZeroPad(district.No, 2) + " - " + district.Name.TrimEnd());
+			}
+		}
+
+		/// <summary>
 		/// One Y/N flag per district 01 to 99 found in the available list; index 0 is district 01.
 		/// </summary>
 		internal string DistString

@@ -177,7 +177,7 @@ namespace GalneNex.UserControls
                 int rcnt = 0;
                 GrdMain.AddRow();
 
-                foreach (var file in sfi.FileLines)
+                foreach (string file in sfi.FileLines)
                 {
                     // Only lines naming a ".desc" file inside the data directory are used. Header
                     // and total lines from "ls -lh" are skipped.

@@ -24,7 +24,7 @@ namespace GalneNex.UserControls
             this.Panel2 = new System.Windows.Forms.Panel();
             this.searchTitle = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
-            this.GrdMain = new QSSSystem.GUI.Controls.QSSGridNET();
+            this.GrdMain = new TELTANORSystem.GUI.Controls.TELTANORGridNET();
             this.Panel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.GrdMain)).BeginInit();
             this.SuspendLayout();
@@ -89,7 +89,7 @@ namespace GalneNex.UserControls
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.GrdMain.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.GrdMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.GrdMain.ColumnType = default(QSSSystem.GUI.Controls.QSSGridNET.GridColumnType);
+            this.GrdMain.ColumnType = default(TELTANORSystem.GUI.Controls.TELTANORGridNET.GridColumnType);
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -159,7 +159,7 @@ namespace GalneNex.UserControls
 
         #endregion
 
-        internal QSSSystem.GUI.Controls.QSSGridNET GrdMain;
+        internal TELTANORSystem.GUI.Controls.TELTANORGridNET GrdMain;
         internal System.Windows.Forms.Panel Panel2;
         internal System.Windows.Forms.Label searchTitle;
         internal System.Windows.Forms.Label label2;

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using static PRDProcessServerCalls;
+using static GalneNex.PRDProcessServerCalls;
 using GalneNex.Forms;
 using GalneNex.Shared;
 namespace GalneNex.UserControls
@@ -81,20 +81,20 @@ namespace GalneNex.UserControls
                 case FrmMain.CurrentScreenType.APY:
                     // If the translate fails, TranslateDirectory returns an empty string and later
                     // listings run against that empty prefix.
-                    _RootDirectoryData = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_QSS_DATA + "/data/opr/OI/PRDAPY/"); ;
-                    _RootDirectoryTemp = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_QSS_DATA + "/tmp/OI/PRDAPY/");
+                    _RootDirectoryData = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_TELTANOR_DATA + "/data/opr/OI/PRDAPY/"); ;
+                    _RootDirectoryTemp = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_TELTANOR_DATA + "/tmp/OI/PRDAPY/");
                     break;
                 case FrmMain.CurrentScreenType.VND:
-                    _RootDirectoryData = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_QSS_DATA + "/data/opr/OI/PRDVND/"); ;
-                    _RootDirectoryTemp = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_QSS_DATA + "/tmp/OI/PRDVND/");
+                    _RootDirectoryData = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_TELTANOR_DATA + "/data/opr/OI/PRDVND/"); ;
+                    _RootDirectoryTemp = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_TELTANOR_DATA + "/tmp/OI/PRDVND/");
                     break;
                 case FrmMain.CurrentScreenType.PAY:
-                    _RootDirectoryData =TranslateDirectory( GalneNex.Shared.GlobalVariables.__VAR_QSS_DATA + "/data/opr/OI/PRDPAY/"); ;
-                    _RootDirectoryTemp = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_QSS_DATA + "/tmp/OI/PRDPAY/");
+                    _RootDirectoryData =TranslateDirectory( GalneNex.Shared.GlobalVariables.__VAR_TELTANOR_DATA + "/data/opr/OI/PRDPAY/"); ;
+                    _RootDirectoryTemp = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_TELTANOR_DATA + "/tmp/OI/PRDPAY/");
                     break;
                 case FrmMain.CurrentScreenType.CUS:
-                    _RootDirectoryData = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_QSS_DATA + "/data/opr/OI/CUSTOM/"); ;
-                    _RootDirectoryTemp = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_QSS_DATA + "/tmp/OI/CUSTOM/");
+                    _RootDirectoryData = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_TELTANOR_DATA + "/data/opr/OI/CUSTOM/"); ;
+                    _RootDirectoryTemp = TranslateDirectory(GalneNex.Shared.GlobalVariables.__VAR_TELTANOR_DATA + "/tmp/OI/CUSTOM/");
                     break;
                 default:
                     break;

@@ -27,17 +27,16 @@ namespace GalneNex.UserSecurity
             holdBuffer = TELTANORClass.ProcessRequestForUSERSEC(holdID0, 1, 70).PadRight(60, ' ');
 
             // Positions 1 to 50 of the access string come from CHGDIS0.
-            holdAccess = GlobalMethods.Mid(holdBuffer, 1, 50);
+            holdAccess = GlobalMethods.MidReplace(holdAccess, 1, 50, GlobalMethods.Mid(holdBuffer, 1, 50));
 
             //CHGDIS1
             holdBuffer = TELTANORClass.ProcessRequestForUSERSEC(holdID1, 1, 70).PadRight(60, ' ');
 
-            // Positions 51 to 99 come from CHGDIS1; the result of MidReplace is not assigned back
-            // to holdAccess.
-            GlobalMethods.MidReplace(holdAccess, 51, 49, GlobalMethods.Mid(holdBuffer, 1, 49));
+            // Positions 51 to 99 come from CHGDIS1.
+            holdAccess = GlobalMethods.MidReplace(holdAccess, 51, 49, GlobalMethods.Mid(holdBuffer, 1, 49));
 
             // The user's own district is marked "Y"; a non-numeric district number is ignored.
-            try { GlobalMethods.MidReplace(holdAccess, Convert.ToInt32(TELTANORClass.UserDiNo), 1, "Y"); }
+            try { holdAccess = GlobalMethods.MidReplace(holdAccess, Convert.ToInt32(TELTANORClass.UserDiNo), 1, "Y"); }
             catch (Exception) {}
         }
 

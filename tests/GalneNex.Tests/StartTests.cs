@@ -1,0 +1,28 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GalneNex.Shared;
+using TELTANORSystem.TELTANORNetBase;
+using Xunit;
+
+namespace GalneNex.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartShowsTheTreeWithFourGroupsEachHoldingItsThreeScreens()
+        {
+            string[] groups = App.Ui(() => GlobalVariables.__frmMain.tvMain.Nodes.Cast<TreeNode>()
+                .Select(g => g.Text + ":" + string.Join(",", g.Nodes.Cast<TreeNode>().Select(n => n.Text))).ToArray());
+            Assert.Equal(new[]
+            {
+                "APY Jobs/Processes:APY Profiles,APY Processing,APY Session Logs",
+                "VND Jobs/Processes:VND Profiles,VND Processing,VND Session Logs",
+                "PAY Jobs/Processes:PAY Profiles,PAY Processing,PAY Session Logs",
+                "Custom Jobs/Processes:Custom Profiles,Custom Processing,Custom Session Logs",
+            }, groups);
+            Assert.Contains("05", App.Ui(() => GlobalVariables.__frmMain.Text));
+            Assert.True(GlobalVariables.__dctDistrict.ContainsKey("0524"));
+        }
+    }
+}
