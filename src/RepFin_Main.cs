@@ -695,9 +695,9 @@ namespace GalneNex
 
             protected internal static LinkNode[] RetrieveAll(ref TELTANORSocketProxy SearchSocket)
             {
-                // The socket argument is not used. The tree is always built from these 16 fixed
-                // records: four groups of a header plus three entries.
-                Array.Resize(ref searchResults, 16);
+                // The socket argument is not used. The tree is always built from these 17 fixed
+                // records: four groups of a header plus three entries, and the APY report.
+                Array.Resize(ref searchResults, 17);
                 // 1 + 4 + 50 + 45 = 100 characters. The first two characters of the 45 fill the
                 // version field (blank); the group code, e.g. "RC", follows at 57 as Category1.
                 searchResults[0] = FromString("G" + "    " + "APY Jobs/Processes".PadRight(50) +
@@ -743,6 +743,8 @@ namespace GalneNex
                                                    "  CU".PadRight(45));
                 searchResults[15] = FromString("FOP12" + "Custom Session Logs".PadRight(50) +
                                                    "  CU".PadRight(45));
+                searchResults[16] = FromString("FRP01" + "APY Production (PRDAPY)".PadRight(50) +
+                                                   "  RC".PadRight(45));
                 return searchResults;
             }
 

@@ -121,6 +121,7 @@ namespace GalneNex.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(631, 513);
             this.Controls.Add(this.RichTextBox1);
+            this.KeyPreview = true;
             this.Name = "FrmJobScript";
             this.Text = "FrmJobScript";
             this.Load += new System.EventHandler(this.FrmJobScript_Load);

@@ -453,6 +453,7 @@ namespace GalneNex.Forms
             this.GrdSteps.Name = "GrdSteps";
             this.GrdSteps.Size = new System.Drawing.Size(970, 343);
             this.GrdSteps.TabIndex = 3;
+            this.GrdSteps.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GrdSteps_CellContentClick);
             // 
             // cStep
             // 

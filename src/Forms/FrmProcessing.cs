@@ -175,7 +175,7 @@ namespace GalneNex.Forms
                 fmJCLLaunch.FileName = "tmpname" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".jcl";
                 fmJCLLaunch.ClearLines();
                 //Grab the original JCL contents to manipulate them.
-                fmJCLLaunch.FileLines = fmJCLOriginal.FileLines.GetRange(0, fmJCLOriginal.FileLines.Count);
+                fmJCLLaunch.FileLines = new System.Collections.ArrayList(fmJCLOriginal.FileLines);
                 //Add the project profile name and the global parameters in front of the JCL
                 fmJCLLaunch.ReplaceParm("$PP_PARMS", _selectedProfile + ".parms");
                 fmJCLLaunch.ReplaceParm("$PP_GLOBAL", "apy.global");
@@ -415,6 +415,15 @@ namespace GalneNex.Forms
 
             LoadStepsforProfileProcess(_selectedProfile, strFirstStep);
         }
+        /// <summary>
+        /// The Launch button of a steps row loads that row's step for processing.
+        /// </summary>
+        private void GrdSteps_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == colLaunch.Index)
+                LoadStepsforProfileProcess(_selectedProfile, GrdSteps.Rows[e.RowIndex].Cells[cStep.Index].Value.ToString());
+        }
+
         private void LoadStepsforProfileProcess(string profilename, string stepname)
         {       
 

@@ -481,6 +481,7 @@ namespace GalneNex.Forms
 				// The parent list and the stored profile name are updated only after every move
 				// succeeds.
 				_ucProfiles.UpdateSelectedProfileName(OldProfileName, txt);
+				_selectedProfile = txt;
 
 				// The .dtparms file is not moved with mv. Instead, both grids point at the new
 				// name and the profile grid saves its contents there.

@@ -117,6 +117,7 @@ namespace GalneNex.Forms
                         case "PRDAPY":
                             {
                                 PRDAPY.Name = "PRDAPY";
+                                GlobalVariables.__preset = new TELTANORSystem.TELTANORDataManager.ProcessPreset(PRDAPY);
                                 pnlHolduc.Controls.Add(PRDAPY);
                                 FormTitle = "APY Production (PRDAPY)";
                                 PRDAPY.Dock = DockStyle.Fill;                                
@@ -580,6 +581,11 @@ namespace GalneNex.Forms
             SaveReportParms();
         }
 
+        private void TlStrpBttnRetrieve_Click(System.Object sender, System.EventArgs e)
+        {
+            RetrieveReportParms();
+        }
+
         private void SaveReportParms()
         {
             switch (selTree.ToUpper())
@@ -979,6 +985,7 @@ namespace GalneNex.Forms
             this.tlStrpBttnRetrieve.Name = "tlStrpBttnRetrieve";
             this.tlStrpBttnRetrieve.Size = new System.Drawing.Size(23, 35);
             this.tlStrpBttnRetrieve.Text = "Retrieve Preset";
+            this.tlStrpBttnRetrieve.Click += new System.EventHandler(this.TlStrpBttnRetrieve_Click);
             // 
             // FileToolStripMenuItem
             // 

@@ -66,7 +66,7 @@ namespace GalneNex.Reports
 
             //Note: The below translate removes the ~ and other variables allowing us to even better normalize in code
             _RootDirectoryData = TranslateDirectory(GlobalVariables.__VAR_TELTANOR_DATA + "/data/opr/OI/PRDAPY/");
-            _RootDirectoryTemp = TranslateDirectory(GlobalVariables.__VAR_TELTANOR_DATA + "/tmp/OI/PRDAPY");
+            _RootDirectoryTemp = TranslateDirectory(GlobalVariables.__VAR_TELTANOR_DATA + "/tmp/OI/PRDAPY/");
 
             Load_Profile();
         }
@@ -125,11 +125,11 @@ namespace GalneNex.Reports
             {
                 if (UcDistricts1.DefaultsChanged)
                 {
-                    tabSetup.TabPages["pageDistricts"].Text = "Districts*";
+                    tpProfileDistricts.Text = "Districts*";
                 }
                 else
                 {
-                    tabSetup.TabPages["pageDistricts"].Text = "Districts";
+                    tpProfileDistricts.Text = "Districts";
                 }
             }
         }
@@ -239,7 +239,7 @@ namespace GalneNex.Reports
         {
             string DistData = new string(Convert.ToChar("N"), 98);
 
-            return "fixme";
+            return DistData;
 
         }
 
@@ -448,7 +448,7 @@ namespace GalneNex.Reports
             }
             //rules file 
             fmProfileRules.RootDirectory = _RootDirectoryData;
-            fmProfileRules.FileName = "/" + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".rules";
+            fmProfileRules.FileName = "/" + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".steps";
 
             if (!fmProfileRules.LoadFile())
             {
@@ -705,7 +705,7 @@ namespace GalneNex.Reports
             fmJCLLaunch.ClearLines();
 
             //copy the orginal jcl over assuming it only contnains file context lines and not other syntax lines
-            fmJCLLaunch.FileLines = fmJCLOriginal.FileLines.GetRange(0, fmJCLOriginal.FileLines.Count);
+            fmJCLLaunch.FileLines = new System.Collections.ArrayList(fmJCLOriginal.FileLines);
 
             //update the JCL syntax lines
             fmJCLLaunch.ReplaceParm("$PP_PARMS", lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".parms");           
@@ -783,7 +783,7 @@ namespace GalneNex.Reports
 
                 //you are launching a request for this profile and step
 
-                LoadStepsforProfileProcess(dg.Columns[0].ToString(), "fixthis");
+                LoadStepsforProfileProcess(lstSelectProfile.Items[lstSelectProfile.SelectedIndex].ToString(), dg.Rows[e.RowIndex].Cells[0].Value.ToString());
                 return;
 
 
@@ -866,6 +866,10 @@ namespace GalneNex.Reports
         {
 
             string newProfileName = "" ;
+            if (GlobalMethods.InputBox("Enter the new Profile Name", "Copy current Profile", ref newProfileName) != DialogResult.OK)
+            {
+                return;
+            }
             if (newProfileName.Length == 0)
             {
                 return;
@@ -930,7 +934,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "cp -n " + _RootDirectoryData + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".rules " + _RootDirectoryData + newProfileName + ".rules";
+            sfi_FileList.ExecuteCommand = "cp -n " + _RootDirectoryData + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".steps " + _RootDirectoryData + newProfileName + ".steps";
             AddToStatus("btnProfileCopy_Click:Copy file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1012,6 +1016,10 @@ namespace GalneNex.Reports
 
 
             string newProfileName = "" ;
+            if (GlobalMethods.InputBox("Enter the new Profile Name", "Rename Profile", ref newProfileName) != DialogResult.OK)
+            {
+                return;
+            }
             if (newProfileName.Length == 0)
             {
                 return;
@@ -1074,7 +1082,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "mv " + _RootDirectoryData + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".rules " + _RootDirectoryData + newProfileName + ".rules";
+            sfi_FileList.ExecuteCommand = "mv " + _RootDirectoryData + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".steps " + _RootDirectoryData + newProfileName + ".steps";
             AddToStatus("btnProfileRename_Click:rename file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1137,6 +1145,10 @@ namespace GalneNex.Reports
             }
 
             string deleteverify = "" ;
+            if (GlobalMethods.InputBox("Enter 'delete' to delete this Profile", "Delete Profile", ref deleteverify) != DialogResult.OK)
+            {
+                return;
+            }
             deleteverify = CleanInput(deleteverify).ToLower();
             if (deleteverify.Length > 30)
             {
@@ -1195,7 +1207,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "rm " + _RootDirectoryData + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".rules";
+            sfi_FileList.ExecuteCommand = "rm " + _RootDirectoryData + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".steps";
             AddToStatus("btnProfileDelete_Click:delete file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1344,6 +1356,10 @@ namespace GalneNex.Reports
             string Stepname;
 
             Stepname = "";
+            if (GlobalMethods.InputBox("Enter the new Step Name", "Copy Step", ref Stepname) != DialogResult.OK)
+            {
+                return;
+            }
 
             if (Stepname.Length == 0)
             {
@@ -1362,7 +1378,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            if (!UpdateProfileRules("copy", lstProfiles.Items[lstProfiles.SelectedIndex].ToString(), lstSteps.Items[lstProfiles.SelectedIndex].ToString(), Stepname))
+            if (!UpdateProfileRules("copy", lstProfiles.Items[lstProfiles.SelectedIndex].ToString(), lstSteps.Items[lstSteps.SelectedIndex].ToString(), Stepname))
             {
                 System.Windows.Forms.MessageBox.Show("Failure to create copy of Step", "Copy Step");
                 return;
@@ -1381,7 +1397,7 @@ namespace GalneNex.Reports
 
             string profiledir = _RootDirectoryData + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + "/";
 
-            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".desc " + profiledir + Stepname + ".desc";
+            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".desc " + profiledir + Stepname + ".desc";
             AddToStatus("btnStepCopy_Click:Copy file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
 
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
@@ -1398,7 +1414,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".parms " + profiledir + Stepname + ".parms";
+            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".parms " + profiledir + Stepname + ".parms";
             AddToStatus("btnStepCopy_Click:Copy file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1414,7 +1430,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".rules " + profiledir + Stepname + ".rules";
+            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".rules " + profiledir + Stepname + ".rules";
             AddToStatus("btnStepCopy_Click:Copy file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1430,7 +1446,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".jcl " + profiledir + Stepname + ".jcl";
+            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".jcl " + profiledir + Stepname + ".jcl";
             AddToStatus("btnStepCopy_Click:Copy file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1446,7 +1462,7 @@ namespace GalneNex.Reports
                 return;
             }
             
-            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".prereq " + profiledir + Stepname + ".prereq";
+            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".prereq " + profiledir + Stepname + ".prereq";
             AddToStatus("btnStepCopy_Click:Copy file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1462,7 +1478,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".reset " + profiledir + Stepname + ".reset";
+            sfi_FileList.ExecuteCommand = "cp -n " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".reset " + profiledir + Stepname + ".reset";
             AddToStatus("btnStepCopy_Click:Copy file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1546,6 +1562,10 @@ namespace GalneNex.Reports
             string Stepname;
 
             Stepname = "";
+            if (GlobalMethods.InputBox("Enter the new Step Name", "Rename Step", ref Stepname) != DialogResult.OK)
+            {
+                return;
+            }
 
             if (Stepname.Length == 0)
             {
@@ -1564,7 +1584,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            if (!UpdateProfileRules("rename", lstProfiles.Items[lstProfiles.SelectedIndex].ToString(), lstSteps.Items[lstProfiles.SelectedIndex].ToString(), Stepname))
+            if (!UpdateProfileRules("rename", lstProfiles.Items[lstProfiles.SelectedIndex].ToString(), lstSteps.Items[lstSteps.SelectedIndex].ToString(), Stepname))
             {
                 System.Windows.Forms.MessageBox.Show("Failure to rename Step", "rename Step");
                 return;
@@ -1584,7 +1604,7 @@ namespace GalneNex.Reports
 
             string profiledir = _RootDirectoryData + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + "/";
 
-            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".desc " + profiledir + Stepname + ".desc";
+            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".desc " + profiledir + Stepname + ".desc";
             AddToStatus("btnSteprename_Click:rename file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
 
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
@@ -1601,7 +1621,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".parms " + profiledir + Stepname + ".parms";
+            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".parms " + profiledir + Stepname + ".parms";
             AddToStatus("btnSteprename_Click:rename file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1617,7 +1637,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".rules " + profiledir + Stepname + ".rules";
+            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".rules " + profiledir + Stepname + ".rules";
             AddToStatus("btnSteprename_Click:rename file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1633,7 +1653,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".jcl " + profiledir + Stepname + ".jcl";
+            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".jcl " + profiledir + Stepname + ".jcl";
             AddToStatus("btnSteprename_Click:rename file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1649,7 +1669,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".prereq " + profiledir + Stepname + ".prereq";
+            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".prereq " + profiledir + Stepname + ".prereq";
             AddToStatus("btnSteprename_Click:rename file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1665,7 +1685,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".reset " + profiledir + Stepname + ".reset";
+            sfi_FileList.ExecuteCommand = "mv " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".reset " + profiledir + Stepname + ".reset";
             AddToStatus("btnSteprename_Click:rename file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1691,6 +1711,10 @@ namespace GalneNex.Reports
         {
 
             string deleteverify = "";
+            if (GlobalMethods.InputBox("Enter 'delete' to delete this Step", "Delete Step", ref deleteverify) != DialogResult.OK)
+            {
+                return;
+            }
             deleteverify = CleanInput(deleteverify).ToLower();
             if (deleteverify.Length > 30)
             {
@@ -1702,7 +1726,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            DialogResult dr = MessageBox.Show("Really Delete Step: " + lstSteps.Items[lstProfiles.SelectedIndex].ToString(), "Delete Step", MessageBoxButtons.YesNo);
+            DialogResult dr = MessageBox.Show("Really Delete Step: " + lstSteps.Items[lstSteps.SelectedIndex].ToString(), "Delete Step", MessageBoxButtons.YesNo);
 
             if (dr == DialogResult.No)
             {
@@ -1713,7 +1737,7 @@ namespace GalneNex.Reports
 
 
             //delete the profile rule area too
-            if (!UpdateProfileRules("delete", lstProfiles.Items[lstProfiles.SelectedIndex].ToString(), lstSteps.Items[lstProfiles.SelectedIndex].ToString(), deleteverify))
+            if (!UpdateProfileRules("delete", lstProfiles.Items[lstProfiles.SelectedIndex].ToString(), lstSteps.Items[lstSteps.SelectedIndex].ToString(), deleteverify))
             {
                 System.Windows.Forms.MessageBox.Show("Failure to delete Step", "delete Step");
                 return;
@@ -1732,7 +1756,7 @@ namespace GalneNex.Reports
 
             string profiledir = _RootDirectoryData + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + "/";
 
-            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".desc ";
+            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".desc ";
             AddToStatus("btnStepdelete_Click:delete file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
 
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
@@ -1749,7 +1773,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".parms ";
+            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".parms ";
             AddToStatus("btnStepdelete_Click:delete file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1765,7 +1789,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".rules ";
+            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".rules ";
             AddToStatus("btnStepdelete_Click:delete file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1781,7 +1805,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".jcl ";
+            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".jcl ";
             AddToStatus("btnStepdelete_Click:delete file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1797,7 +1821,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".prereq ";
+            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".prereq ";
             AddToStatus("btnStepdelete_Click:delete file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1813,7 +1837,7 @@ namespace GalneNex.Reports
                 return;
             }
 
-            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstProfiles.SelectedIndex].ToString() + ".reset ";
+            sfi_FileList.ExecuteCommand = "rm " + profiledir + lstSteps.Items[lstSteps.SelectedIndex].ToString() + ".reset ";
             AddToStatus("btnStepdelete_Click:delete file - ServerFileDoCMD ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))
             {
@@ -1862,7 +1886,7 @@ namespace GalneNex.Reports
         {
 
             ucProcessSteps.RootDirectory = _RootDirectoryData;
-            ucProcessSteps.FileName = "/" + lstSelectProfile.Items[lstSelectProfile.SelectedIndex].ToString() + ".rules";
+            ucProcessSteps.FileName = "/" + lstSelectProfile.Items[lstSelectProfile.SelectedIndex].ToString() + ".steps";
 
             if (!ucProcessSteps.LoadFile())
             {
@@ -1887,7 +1911,7 @@ namespace GalneNex.Reports
                     AddToStatus("LoadProfileSteps:Found step:" + rawstr.PadRight(40).Substring(0, 30).TrimEnd(Array.Empty<char>()));
                 }
             }
-            LoadStepsforProfileProcess(dgvSteps.Rows[0].Cells[0].Value.ToString(),firststep);
+            LoadStepsforProfileProcess(lstSelectProfile.Items[lstSelectProfile.SelectedIndex].ToString(),firststep);
         }
         private void LoadStepsforProfileProcess(string profilename, string stepname) {
 
@@ -1904,7 +1928,7 @@ namespace GalneNex.Reports
             //parms file
             fmParms.RootDirectory = fmJCLLaunch.RootDirectory;
 
-            fmParms.FileName = profilename + ".parms";
+            fmParms.FileName = stepname + ".parms";
             if (!fmParms.LoadFile())
             {
                 System.Windows.Forms.MessageBox.Show("Fail to load parms:" + fmParms.FileName);

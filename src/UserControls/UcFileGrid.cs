@@ -521,9 +521,8 @@ namespace GalneNex.UserControls
                 MessageBox.Show("Non existant parm: " + FieldName);
                 return false;
             }
-            // Required is compared with the text "true", so only rows whose Required value prints
-            // exactly that way are enforced.
-            if (_parms.Rows[parmrow]["Required"].ToString().TrimEnd() == "true" && FieldValue.TrimEnd() == "")
+            // Required holds the check box's value, "True" when ticked.
+            if (_parms.Rows[parmrow]["Required"].ToString().TrimEnd() == "True" && FieldValue.TrimEnd() == "")
             {
                 MessageBox.Show("Value is requried for " + FieldName);
                 return false;
@@ -963,6 +962,12 @@ namespace GalneNex.UserControls
                 {
                     string parmname = "$" + GalneNex.Shared.GlobalMethods.Mid(line, 1, line.IndexOf("="));
                     string value = GalneNex.Shared.GlobalMethods.Mid(line, line.IndexOf("=") + 3, line.Length - line.IndexOf("=") - 3);
+                    // Each parsed parameter becomes a row of this step, named as the JCL lines use it.
+                    DataRow row = _parms.NewRow();
+                    row["Parameter"] = parmname.TrimStart('$');
+                    row["Value"] = value;
+                    row["Scope"] = _selectedstep;
+                    _parms.Rows.Add(row);
                 }
             }
         }

@@ -16,7 +16,7 @@ namespace GalneNex.Tests
                 .Select(g => g.Text + ":" + string.Join(",", g.Nodes.Cast<TreeNode>().Select(n => n.Text))).ToArray());
             Assert.Equal(new[]
             {
-                "APY Jobs/Processes:APY Profiles,APY Processing,APY Session Logs",
+                "APY Jobs/Processes:APY Profiles,APY Processing,APY Session Logs,APY Production (PRDAPY)",
                 "VND Jobs/Processes:VND Profiles,VND Processing,VND Session Logs",
                 "PAY Jobs/Processes:PAY Profiles,PAY Processing,PAY Session Logs",
                 "Custom Jobs/Processes:Custom Profiles,Custom Processing,Custom Session Logs",
