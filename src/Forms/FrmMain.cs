@@ -520,6 +520,8 @@ namespace GalneNex.Forms
         
         private void UpdateProgressinStatusBar(object sender, GalneNex.Sockets.MyServerStatusCallBack.ProgressEventArgs args)
         {
+            // Removed first, so each progress report leaves one close handler, not one more.
+            GlobalVariables.__js01SSCB.CloseProgress -= new EventHandler(this.CloseProgressInStatusBar);
             GlobalVariables.__js01SSCB.CloseProgress += new EventHandler(this.CloseProgressInStatusBar);
             // The value must fall within the progress bar's Minimum..Maximum, which are left at
             // their defaults here.

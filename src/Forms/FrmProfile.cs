@@ -482,6 +482,7 @@ namespace GalneNex.Forms
 				// succeeds.
 				_ucProfiles.UpdateSelectedProfileName(OldProfileName, txt);
 				_selectedProfile = txt;
+				FmProfileSteps.FileName = "/" + txt + ".steps";
 
 				// The .dtparms file is not moved with mv. Instead, both grids point at the new
 				// name and the profile grid saves its contents there.

@@ -90,6 +90,32 @@ namespace GalneNex.Tests
 
         public static string Server(string path) => Path.Combine(Data, "server", path);
 
+        private const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>Calls a handler or method of a screen by name, as its control would.</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            try { return target.GetType().GetMethods(All).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(target, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public static void Click(object target, string handler) => Call(target, handler, null, EventArgs.Empty);
+
+        public static T Get<T>(object target, string field) => (T)target.GetType().GetField(field, All).GetValue(target);
+
+        /// <summary>Opens a tree node's screen as FrmMain does on a double-click.</summary>
+        public static void Open(string id)
+        {
+            LinkNode node = GlobalVariables.__frmMain.tvMain.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>().Prepend(g))
+                .OfType<LinkNode>().First(n => n.MasterFileID.Trim() == id);
+            GlobalVariables.__frmMain.tvMain.SelectedNode = node;
+            Call(GlobalVariables.__frmMain, "HandleLinkNodeDblClick", node);
+        }
+
+        public static T Last<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
+
+        public static string Area(string file) => Server("data/opr/OI/PRDAPY/" + file);
+
         private static void AnswerDialogs()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
