@@ -148,7 +148,7 @@ namespace GalneNex.Reports
             //districts - char(98)      - 98  district-list
             if (_MultiDist)
             {
-                strData.Append(UcDistricts1.DistString);
+                strData.Append(UcDistricts1.SelectedDistrictsString);
 
             }
             else

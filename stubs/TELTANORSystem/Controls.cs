@@ -175,6 +175,13 @@ namespace TELTANORSystem.GUI.Controls
             set { if (value == ZERO_DATE) ClearDate(); else Value = value; }
         }
 
+        /// <summary>Setting a date ends an empty (cleared) date.</summary>
+        public new DateTime Value
+        {
+            get { return base.Value; }
+            set { _empty = false; if (ShowCheckBox) Checked = true; base.Value = value; }
+        }
+
         public void ClearDate()
         {
             _empty = true;

@@ -275,11 +275,11 @@ namespace TELTANORSystem.TELTANORNetBase
             _server.Process(this, command);
         }
 
-        internal void Reply(ServerCommandInfo command, string status, string info, int recSize = 0, string parm2_1 = "")
+        internal void Reply(ServerCommandInfo command, string status, string info, int recSize = 0, string parm2_1 = "", string option = null)
         {
             MessageHeaderNET header = new MessageHeaderNET
             {
-                strCmd = command.CMD, strOption = command.OPT, strStatus = status,
+                strCmd = command.CMD, strOption = option ?? command.OPT, strStatus = status,
                 strNum_Recs = status == "02" ? "1" : "0", strRec_Size = recSize.ToString(), strParm2_1 = parm2_1
             };
             _callBack.SCK_CB_ProcessCommand(this, ref header, info, status == "04" ? ServerRequestStatus.Failed : ServerRequestStatus.Completed);

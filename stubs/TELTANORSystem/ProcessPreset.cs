@@ -42,7 +42,7 @@ namespace TELTANORSystem.TELTANORDataManager
         {
             foreach (Control c in parent.Controls)
             {
-                if (c.Name != "" && c.Enabled && c.Visible)
+                if (c.Name != "")
                     action(c);
                 Walk(c, action);
             }

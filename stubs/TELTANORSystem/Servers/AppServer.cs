@@ -186,7 +186,7 @@ namespace TELTANORSystem.Servers
         }
 
         /// <summary>A report job (03/01): the feed's job name and parameters become a job script that js submits;
-        /// the answer is the "Job #nnnnn" line and the job script, in 128-character entries.</summary>
+        /// the answer (option "00") is the "Job #nnnnn" line and the job script, in 128-character entries.</summary>
         private static void SubmitReport(TELTANORSocketProxy socket, ServerCommandInfo c)
         {
             string feed = c.Data.PadRight(76);
@@ -199,9 +199,9 @@ namespace TELTANORSystem.Servers
             File.WriteAllLines(script, new[] { "#!/bin/sh" }.Concat(entries.Select(e => "echo '" + e.Replace("'", "'\\''") + "'")));
             string job = Shell("js -au " + c.TaskInfo.Task_Module + " -t \"" + entries[0] + "\" " + script, out int exitCode).FirstOrDefault(l => l.StartsWith("Job #"));
             if (exitCode != 0 || job == null)
-                socket.Reply(c, "04", "");
+                socket.Reply(c, "04", "", 0, "", "00");
             else
-                socket.Reply(c, "03", string.Concat(new[] { job }.Concat(entries).Select(e => e.PadRight(128))));
+                socket.Reply(c, "03", string.Concat(new[] { job }.Concat(entries).Select(e => e.PadRight(128))), 0, "", "00");
         }
     }
 
