@@ -1,0 +1,83 @@
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using GalneNex.Forms;
+using GalneNex.Reports;
+using GalneNex.Shared;
+using Xunit;
+
+namespace GalneNex.Tests
+{
+    public class ReportTabsTests
+    {
+        private static RptPRDAPY OpenReport()
+        {
+            App.Open("RP01");
+            return GlobalVariables.__frmReport.PRDAPY;
+        }
+
+        [Fact]
+        public void SetupTabWorksOnProfilesAndStepsMadeOnTheProfilesScreen()
+        {
+            ProfileTests.NewProfile("rptsrc");
+            App.Ui(() =>
+            {
+                RptPRDAPY rpt = OpenReport();
+                rpt.lstProfiles.SelectedItem = "rptsrc";
+                Assert.Equal(new object[] { "extract" }, rpt.lstSteps.Items.Cast<object>().ToArray());
+                Assert.Contains("Extract step", rpt.fmStepsDesc.Contents);
+
+                App.Click(rpt, "BtnStepCopy_Click");
+                Assert.True(File.Exists(App.Area("rptsrc/load.jcl")));
+                Assert.Contains("load", File.ReadAllText(App.Area("rptsrc.steps")));
+                rpt.lstSteps.SelectedItem = "load";
+                App.Click(rpt, "BtnStepRename_Click");
+                Assert.True(File.Exists(App.Area("rptsrc/post.jcl")));
+                rpt.lstSteps.SelectedItem = "post";
+                App.Click(rpt, "BtnStepDelete_Click");
+                Assert.False(File.Exists(App.Area("rptsrc/post.jcl")));
+
+                rpt.lstSteps.SelectedItem = "extract";
+                rpt.fmStepsDesc.txtFile.Text = "Edited on the report";
+                App.Click(rpt, "BtnProfileSave_Click");
+
+                App.Click(rpt, "BtnProfileCopy_Click");
+                Assert.True(File.Exists(App.Area("rptcopy.steps")));
+                rpt.lstProfiles.SelectedItem = "rptcopy";
+                App.Click(rpt, "BtnProfileRename_Click");
+                Assert.True(File.Exists(App.Area("rptmoved/extract.jcl")));
+                rpt.lstProfiles.SelectedItem = "rptmoved";
+                App.Click(rpt, "BtnProfileDelete_Click");
+                GlobalVariables.__frmReport.Close();
+            }, "load", "post", "delete", "Yes", "rptcopy", "rptmoved", "delete", "Yes");
+            Assert.Equal("Edited on the report", File.ReadAllText(App.Area("rptsrc/extract.desc")).Trim());
+            Assert.False(File.Exists(App.Area("rptmoved.steps")));
+        }
+
+        [Fact]
+        public void ProcessTabUpdatesLaunchesAndShowsTheJob()
+        {
+            App.Ui(() =>
+            {
+                RptPRDAPY rpt = OpenReport();
+                rpt.lstSelectProfile.SelectedItem = "_profile";
+                Assert.Equal("extract", rpt.dgvSteps.Rows[0].Cells[0].Value);
+                App.Call(rpt, "DgvSteps_CellContentClick", rpt.dgvSteps, new DataGridViewCellEventArgs(rpt.dgvSteps.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewButtonColumn).Index, 0));
+                Assert.Contains("$PP_PARMS", rpt.fmJCLOriginal.Contents);
+
+                App.Click(rpt, "BtnUpdateJCL_Click");
+                Assert.Contains("Parms: _profile.parms", rpt.fmJCLLaunch.Contents);
+                App.Click(rpt, "BtnLaunch_Click");
+                Assert.Contains("Job #", rpt.fmLaunchResult.Contents);
+                App.Click(rpt, "BtnShowjob_Click");
+                Assert.Contains("Title from GUI launch of:?", rpt.fmShowjob.Contents);
+                App.Click(rpt, "BtnCheckFileExists_Click");
+                App.Click(rpt, "BtnHowTo_Click");
+                GlobalVariables.__frmReport.Close();
+            });
+            Assert.Contains("FileName required", App.Dialogs);
+            Assert.Contains("There are several file types", App.Dialogs);
+        }
+    }
+}
