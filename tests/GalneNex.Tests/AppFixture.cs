@@ -103,13 +103,13 @@ namespace GalneNex.Tests
 
         public static T Get<T>(object target, string field) => (T)target.GetType().GetField(field, All).GetValue(target);
 
-        /// <summary>Opens a tree node's screen as FrmMain does on a double-click.</summary>
+        /// <summary>Opens a tree node's screen by a double-click on it.</summary>
         public static void Open(string id)
         {
             LinkNode node = GlobalVariables.__frmMain.tvMain.Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>().Prepend(g))
                 .OfType<LinkNode>().First(n => n.MasterFileID.Trim() == id);
             GlobalVariables.__frmMain.tvMain.SelectedNode = node;
-            Call(GlobalVariables.__frmMain, "HandleLinkNodeDblClick", node);
+            Call(GlobalVariables.__frmMain, "TvMain_NodeMouseDoubleClick", GlobalVariables.__frmMain.tvMain, null);
         }
 
         public static T Last<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
@@ -131,7 +131,7 @@ namespace GalneNex.Tests
                     form.DialogResult = result;
                 else
                 {
-                    input.Text = answer;
+                    if (input != null) input.Text = answer;
                     form.DialogResult = DialogResult.OK;
                 }
             }

@@ -28,6 +28,8 @@ namespace GalneNex.Tests
             Assert.Equal("_profile", names[0]);
             Assert.Contains("Abc", names);
             Assert.DoesNotContain("inner", names);
+            File.Delete(App.Area("Abc.desc"));
+            Directory.Delete(App.Area("folder.desc"), true);
         }
 
         [Fact]

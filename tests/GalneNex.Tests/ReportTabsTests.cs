@@ -21,19 +21,19 @@ namespace GalneNex.Tests
         public void SetupTabWorksOnProfilesAndStepsMadeOnTheProfilesScreen()
         {
             ProfileTests.NewProfile("rptsrc");
+            RptPRDAPY rpt = App.Ui(() => OpenReport());
             App.Ui(() =>
             {
-                RptPRDAPY rpt = OpenReport();
                 rpt.lstProfiles.SelectedItem = "rptsrc";
                 Assert.Equal(new object[] { "extract" }, rpt.lstSteps.Items.Cast<object>().ToArray());
                 Assert.Contains("Extract step", rpt.fmStepsDesc.Contents);
 
                 App.Click(rpt, "BtnStepCopy_Click");
-                Assert.True(File.Exists(App.Area("rptsrc/load.jcl")));
+                Assert.True(File.Exists(App.Area("rptsrc/load.jcl")), App.Dialogs);
                 Assert.Contains("load", File.ReadAllText(App.Area("rptsrc.steps")));
                 rpt.lstSteps.SelectedItem = "load";
                 App.Click(rpt, "BtnStepRename_Click");
-                Assert.True(File.Exists(App.Area("rptsrc/post.jcl")));
+                Assert.True(File.Exists(App.Area("rptsrc/post.jcl")), App.Dialogs);
                 rpt.lstSteps.SelectedItem = "post";
                 App.Click(rpt, "BtnStepDelete_Click");
                 Assert.False(File.Exists(App.Area("rptsrc/post.jcl")));
@@ -43,10 +43,10 @@ namespace GalneNex.Tests
                 App.Click(rpt, "BtnProfileSave_Click");
 
                 App.Click(rpt, "BtnProfileCopy_Click");
-                Assert.True(File.Exists(App.Area("rptcopy.steps")));
+                Assert.True(File.Exists(App.Area("rptcopy.steps")), App.Dialogs);
                 rpt.lstProfiles.SelectedItem = "rptcopy";
                 App.Click(rpt, "BtnProfileRename_Click");
-                Assert.True(File.Exists(App.Area("rptmoved/extract.jcl")));
+                Assert.True(File.Exists(App.Area("rptmoved/extract.jcl")), App.Dialogs);
                 rpt.lstProfiles.SelectedItem = "rptmoved";
                 App.Click(rpt, "BtnProfileDelete_Click");
                 GlobalVariables.__frmReport.Close();
@@ -58,9 +58,10 @@ namespace GalneNex.Tests
         [Fact]
         public void ProcessTabUpdatesLaunchesAndShowsTheJob()
         {
+            RptPRDAPY rpt = App.Ui(() => OpenReport());
             App.Ui(() =>
             {
-                RptPRDAPY rpt = OpenReport();
+                rpt.lstProfiles.SelectedItem = "_profile";
                 rpt.lstSelectProfile.SelectedItem = "_profile";
                 Assert.Equal("extract", rpt.dgvSteps.Rows[0].Cells[0].Value);
                 App.Call(rpt, "DgvSteps_CellContentClick", rpt.dgvSteps, new DataGridViewCellEventArgs(rpt.dgvSteps.Columns.Cast<DataGridViewColumn>().First(c => c is DataGridViewButtonColumn).Index, 0));

@@ -22,11 +22,6 @@ namespace GalneNex.Tests
             return GlobalVariables.__frmReport;
         }
 
-        private static void Select(ListControl list, string item)
-        {
-            list.SelectedIndex = list is ListBox lb ? lb.Items.IndexOf(item) : ((ComboBox)list).Items.IndexOf(item);
-        }
-
 
         [Fact]
         public void ReportOpensFromTheTreeWithTheFiscalYearStartAndTheProfiles()
@@ -71,9 +66,9 @@ namespace GalneNex.Tests
         [Fact]
         public void SubmitWithoutADateOrOutsideTheYearSendsNothing()
         {
+            FrmReport report = App.Ui(() => OpenReport());
             App.Ui(() =>
             {
-                FrmReport report = OpenReport();
                 string before = File.Exists(LastJob) ? File.ReadAllText(LastJob) : "";
                 report.PRDAPY.qdatFromDate.ClearDate();
                 App.Click(report, "TlStrpBttnSubmit_Click");
