@@ -58,6 +58,7 @@ namespace GalneNex.Tests
         [Fact]
         public void AddToStatusWritesTheAreasListAndTheCombinedOne()
         {
+            App.Start();
             int vnd = GlobalVariables.__VNDStatus.Count;
             GlobalMethods.AddToStatus(FrmMain.CurrentScreenType.PAY, "pay line  ");
             Assert.EndsWith(": pay line", GlobalVariables.__PAYStatus.Last());

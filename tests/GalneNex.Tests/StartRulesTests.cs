@@ -50,6 +50,7 @@ namespace GalneNex.Tests
         [Fact]
         public void Command36ReplySetsTheFiscalDatesAndABadDateKeepsTheOldOne()
         {
+            App.Start();
             GlobalVariables.AppDatesType saved = GlobalVariables.__appDateCurFY;
             try
             {
