@@ -446,7 +446,7 @@ namespace GalneNex.Reports
             {
                 System.Windows.Forms.MessageBox.Show("Fail to load profile Desc:" + fmProfileDesc.FileName);
             }
-            //rules file 
+            //steps file (the profile's step list)
             fmProfileRules.RootDirectory = _RootDirectoryData;
             fmProfileRules.FileName = "/" + lstProfiles.Items[lstProfiles.SelectedIndex].ToString() + ".steps";
 
