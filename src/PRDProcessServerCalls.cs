@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using TELTANORSystem.ConstantsAndStructures;
 
 using GalneNex.Shared;
 using TELTANORSystem.TELTANORNetBase;

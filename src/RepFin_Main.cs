@@ -6,17 +6,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using TELTANORSystem.TELTANORNetBase;
 using System.Xml.Linq;
-using TELTANORSystem.Databases.GLDSYS;
 using System.Timers;
 using GalneNex.Sockets;
 using GalneNex.Forms;
 using GalneNex.Shared;
-using TELTANORSystem.GUI;
 using TELTANORSystem.GUI.Controls;
-using TELTANORSystem;
-using TELTANORSystem.ConstantsAndStructures;
-using TELTANORSystem.ConstantsAndStructures.TELTANORDataStructures;
-using TELTANORSystem.MasterfileRetriever;
 
 namespace GalneNex
 {

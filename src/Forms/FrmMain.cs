@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GalneNex.Shared;
-using TELTANORSystem;
 using TELTANORSystem.GUI.GlobalDialogs;
 using TELTANORSystem.TELTANORNetBase;
 using TELTANORClass = TELTANORSystem.TELTANORNetBase.TELTANORClass;

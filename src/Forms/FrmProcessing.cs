@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using TELTANORSystem.ConstantsAndStructures;
-using TELTANORSystem.GUI.Controls;
 using TELTANORSystem.TELTANORNetBase;
 using GalneNex.Shared;
 

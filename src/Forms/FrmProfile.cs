@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
-using TELTANORSystem;
 using TELTANORSystem.TELTANORNetBase;
 
 namespace GalneNex.Forms

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using TELTANORSystem.ConstantsAndStructures;
 using System.Windows.Forms;
 using TELTANORSystem.TELTANORNetBase;
 using GalneNex.Shared;

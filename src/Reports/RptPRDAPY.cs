@@ -7,7 +7,6 @@ using TELTANORSystem.GUI.Controls;
 using System.Text.RegularExpressions;
 using TELTANORSystem.TELTANORNetBase;
 using System.Collections.Generic;
-using TELTANORSystem.ConstantsAndStructures;
 using GalneNex.Shared;
 using GalneNex.UserControls;
 using static GalneNex.PRDProcessServerCalls;

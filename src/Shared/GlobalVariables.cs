@@ -4,12 +4,9 @@ using System.Windows.Forms;
 using TELTANORSystem.TELTANORNetBase;
 using GalneNex.Sockets;
 using GalneNex.Forms;
-using TELTANORSystem;
-using TELTANORSystem.ConstantsAndStructures;
 using TELTANORSystem.ConstantsAndStructures.TELTANORDataStructures;
 using TELTANORSystem.MasterfileRetriever;
 using TELTANORSystem.TELTANORDataManager;
-using TELTANORSystem.GUI.Controls;
 
 namespace GalneNex.Shared
 {
