@@ -38,13 +38,15 @@ namespace TELTANORSystem.TELTANORDataManager
             });
         }
 
+        /// <summary>The owner's entry controls: named, single-line if a text box, editable, not inside a nested user control.</summary>
         private static void Walk(Control parent, Action<Control> action)
         {
             foreach (Control c in parent.Controls)
             {
-                if (c.Name != "")
+                if (c.Name != "" && !(c is TextBoxBase t && (t.ReadOnly || t.Multiline)))
                     action(c);
-                Walk(c, action);
+                if (!(c is UserControl))
+                    Walk(c, action);
             }
         }
     }
