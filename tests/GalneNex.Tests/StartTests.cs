@@ -21,7 +21,7 @@ namespace GalneNex.Tests
                 "PAY Jobs/Processes:PAY Profiles,PAY Processing,PAY Session Logs",
                 "Custom Jobs/Processes:Custom Profiles,Custom Processing,Custom Session Logs",
             }, groups);
-            Assert.Contains("05", App.Ui(() => GlobalVariables.__frmMain.Text));
+            Assert.Equal("Yr: 24 Dist: 05 Site: 0001", App.Ui(() => App.Get<ToolStripStatusLabel>(GlobalVariables.__frmMain, "tslInfo").Text));
             Assert.True(GlobalVariables.__dctDistrict.ContainsKey("0524"));
         }
     }
