@@ -46,12 +46,6 @@ namespace TELTANORSystem
             set { BackColor = value; }
         }
 
-        public string SearchText
-        {
-            get { return _text.Text; }
-            set { _text.Text = value; }
-        }
-
         private void ShowDefaultText()
         {
             if (_text.Text == "" || _text.Text == _defaultText)

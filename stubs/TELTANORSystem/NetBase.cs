@@ -86,7 +86,6 @@ namespace TELTANORSystem.TELTANORNetBase
 
         public static Dictionary<string, string> CmdLineDictionary { get; set; } = new Dictionary<string, string>();
         public static string ApplicationFriendlyName { get; set; } = "";
-        public static IReadOnlyList<string> StatusLines => _status;
         internal static ITerminator Terminator { get; private set; }
         internal static IXDSCallBack XDSCallBack { get; private set; }
         internal static ISocketCallback SocketCallBack { get; private set; }
@@ -229,7 +228,7 @@ namespace TELTANORSystem.TELTANORNetBase
         /// <summary>Opens the client socket to the application server, with the callbacks registered now.</summary>
         public void SetupComms(ServerTaskInfo taskInfo, string system, string menu)
         {
-            ClientSocket = new TELTANORSocketProxy("CLIENT", TELTANORGlobal.SocketCallBack, TELTANORGlobal.StatusCallBack, StandInServers.For("CLIENT")) { TaskInfo = taskInfo };
+            ClientSocket = new TELTANORSocketProxy(TELTANORGlobal.SocketCallBack, TELTANORGlobal.StatusCallBack, StandInServers.For("CLIENT")) { TaskInfo = taskInfo };
         }
 
         public static void GetSettings(string user, string app, string module, string section)
@@ -254,19 +253,18 @@ namespace TELTANORSystem.TELTANORNetBase
         private readonly ISocketCallback _callBack;
         private readonly StandInServer _server;
 
-        internal TELTANORSocketProxy(string name, ISocketCallback callBack, IServerStatus status, StandInServer server)
+        internal TELTANORSocketProxy(ISocketCallback callBack, IServerStatus status, StandInServer server)
         {
-            Name = name; _callBack = callBack; Status = status; _server = server;
+            _callBack = callBack; Status = status; _server = server;
         }
 
-        public string Name { get; }
         public ServerTaskInfo TaskInfo { get; set; }
         public string ServerDataType => "ASCII";
         internal IServerStatus Status { get; }
 
         public static TELTANORSocketProxy GetAdditionalSocket(string name, ServerTaskInfo taskInfo, string server, string port, ISocketCallback callBack)
         {
-            return new TELTANORSocketProxy(name, callBack, TELTANORGlobal.StatusCallBack, StandInServers.For(name)) { TaskInfo = taskInfo };
+            return new TELTANORSocketProxy(callBack, TELTANORGlobal.StatusCallBack, StandInServers.For(name)) { TaskInfo = taskInfo };
         }
 
         /// <summary>Hands the packet to the server; its answers come back through this socket's callback.</summary>

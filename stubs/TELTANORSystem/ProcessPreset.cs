@@ -14,7 +14,7 @@ namespace TELTANORSystem.TELTANORDataManager
 
         public void SaveBulkTags(string system, string report, string option, string sequence)
         {
-            string section = "PRESET_" + system + "_" + report + "_" + option + "_" + sequence;
+            string section = Section(system, report, option, sequence);
             Walk(_owner, c =>
             {
                 if (c is TextBoxBase || c is ComboBox) XdsService.Settings.Set(section, c.Name, c.Text);
@@ -26,7 +26,7 @@ namespace TELTANORSystem.TELTANORDataManager
 
         public void GetBulkTags(string system, string report, string option, string sequence)
         {
-            string section = "PRESET_" + system + "_" + report + "_" + option + "_" + sequence;
+            string section = Section(system, report, option, sequence);
             Walk(_owner, c =>
             {
                 string value = XdsService.Settings.Get(section, c.Name);
@@ -37,6 +37,9 @@ namespace TELTANORSystem.TELTANORDataManager
                 else if (c is CheckBox k) k.Checked = value == "True";
             });
         }
+
+        private static string Section(string system, string report, string option, string sequence) =>
+            "PRESET_" + system + "_" + report + "_" + option + "_" + sequence;
 
         /// <summary>The owner's entry controls: named, single-line if a text box, editable, not inside a nested user control.</summary>
         private static void Walk(Control parent, Action<Control> action)

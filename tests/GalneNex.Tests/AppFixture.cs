@@ -112,6 +112,14 @@ namespace GalneNex.Tests
             Call(GlobalVariables.__frmMain, "TvMain_NodeMouseDoubleClick", GlobalVariables.__frmMain.tvMain, null);
         }
 
+        /// <summary>The names in the first column of a profiles or processing grid.</summary>
+        public static string[] Names(TELTANORSystem.GUI.Controls.TELTANORGridNET grid) =>
+            Enumerable.Range(0, grid.RowCount).Select(r => Convert.ToString(grid.GetCellValue(0, r))).ToArray();
+
+        /// <summary>Makes the row of that name the grid's current row, as a user's click does.</summary>
+        public static void SelectRow(TELTANORSystem.GUI.Controls.TELTANORGridNET grid, string name) =>
+            grid.CurrentCell = grid.Rows[Array.IndexOf(Names(grid), name)].Cells[0];
+
         public static T Last<T>() where T : Form => Application.OpenForms.OfType<T>().Last();
 
         public static string Area(string file) => Server("data/opr/OI/PRDAPY/" + file);

@@ -24,8 +24,7 @@ namespace GalneNex.Tests
         {
             UcProcessing uc = Processing();
             uc.ReloadScreen();
-            int row = Enumerable.Range(0, uc.GrdMain.RowCount).First(r => Convert.ToString(uc.GrdMain.GetCellValue(0, r)) == name);
-            uc.GrdMain.CurrentCell = uc.GrdMain.Rows[row].Cells[0];
+            App.SelectRow(uc.GrdMain, name);
             uc.InspectProfile();
             return App.Last<FrmProcessing>();
         }

@@ -23,7 +23,7 @@ namespace GalneNex.Tests
                 App.Open("OP01");
                 UcProfiles uc = GlobalVariables.__frmMain.ctlAPYProfiles;
                 uc.ReloadScreen();
-                return Enumerable.Range(0, uc.GrdMain.RowCount).Select(r => System.Convert.ToString(uc.GrdMain.GetCellValue(0, r))).ToArray();
+                return App.Names(uc.GrdMain);
             });
             Assert.Equal("_profile", names[0]);
             Assert.Contains("Abc", names);

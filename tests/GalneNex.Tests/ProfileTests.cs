@@ -21,8 +21,7 @@ namespace GalneNex.Tests
         internal static FrmProfile OpenProfile(string name)
         {
             UcProfiles uc = Profiles();
-            int row = Enumerable.Range(0, uc.GrdMain.RowCount).First(r => Convert.ToString(uc.GrdMain.GetCellValue(0, r)) == name);
-            uc.GrdMain.CurrentCell = uc.GrdMain.Rows[row].Cells[0];
+            App.SelectRow(uc.GrdMain, name);
             uc.InspectProfile();
             return App.Last<FrmProfile>();
         }
@@ -68,7 +67,7 @@ namespace GalneNex.Tests
             NewProfile("Copy Me!");
             Assert.True(File.Exists(App.Area("copyme.steps")));
             Assert.True(File.Exists(App.Area("copyme/extract.jcl")));
-            Assert.Contains(App.Ui(() => Enumerable.Range(0, Profiles().GrdMain.RowCount).Select(r => Convert.ToString(Profiles().GrdMain.GetCellValue(0, r))).ToList()), n => n == "copyme");
+            Assert.Contains("copyme", App.Ui(() => App.Names(Profiles().GrdMain)));
 
             NewProfile("copyme");
             Assert.Contains("Profile name already used", App.Dialogs);
@@ -100,7 +99,7 @@ namespace GalneNex.Tests
             App.Ui(() => App.Click(OpenProfile("gone"), "MnuDelete_Click"), "DELETE", "Yes");
             Assert.False(File.Exists(App.Area("gone.desc")));
             Assert.False(Directory.Exists(App.Area("gone")));
-            Assert.DoesNotContain(App.Ui(() => Enumerable.Range(0, Profiles().GrdMain.RowCount).Select(r => Convert.ToString(Profiles().GrdMain.GetCellValue(0, r))).ToList()), n => n == "gone");
+            Assert.DoesNotContain("gone", App.Ui(() => App.Names(Profiles().GrdMain)));
         }
 
         [Fact]

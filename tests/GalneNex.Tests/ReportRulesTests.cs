@@ -76,11 +76,12 @@ namespace GalneNex.Tests
             App.Ui(() =>
             {
                 FrmReport report = OpenReport();
-                report.GetType().GetField("intJobScriptEntries", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static).SetValue(report, 0);
+                System.Reflection.FieldInfo entries = report.GetType().GetField("intJobScriptEntries", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static);
+                entries.SetValue(report, 0);
                 report.ProcessReport(GlobalVariables.__js01SocketProxy, Answer("    ".PadRight(128)));
                 Assert.Contains("Error launching Job!", App.Dialogs);
 
-                report.GetType().GetField("intJobScriptEntries", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static).SetValue(report, 0);
+                entries.SetValue(report, 0);
                 report.ProcessReport(GlobalVariables.__js01SocketProxy, Answer("Job #00042".PadRight(128) + "  step one  ".PadRight(128) + "PACT"));
                 Assert.Contains("Job launched: Job #00042", App.Dialogs);
                 // A short tail still counts as an entry; Mid gives it as empty.

@@ -27,7 +27,7 @@ namespace TELTANORSystem.Servers
                 {
                     case "02/01": Write(socket, c); break;
                     case "02/02": Read(socket, c); break;
-                    case "02/03": Answer(socket, c, DeleteFile(c.Data.Trim()), "Deleted"); break;
+                    case "02/03": Delete(socket, c); break;
                     case "02/05": SendRecords(socket, c, new[] { Translate(c.Data.Trim()) }, true, 256); break;
                     case "02/06": Environment(socket, c); break;
                     case "02/07": FileInfo(socket, c); break;
@@ -47,17 +47,16 @@ namespace TELTANORSystem.Servers
             }
         }
 
-        private static bool DeleteFile(string path)
+        private static void Delete(TELTANORSocketProxy socket, ServerCommandInfo c)
         {
+            string path = c.Data.Trim();
             if (!File.Exists(path))
-                return false;
+            {
+                socket.Reply(c, "04", "File not found");
+                return;
+            }
             File.Delete(path);
-            return true;
-        }
-
-        private static void Answer(TELTANORSocketProxy socket, ServerCommandInfo c, bool ok, string info)
-        {
-            socket.Reply(c, ok ? "03" : "04", ok ? info : "Failed");
+            socket.Reply(c, "03", "Deleted");
         }
 
         /// <summary>Sends the lines as records of one width, then 03 (or 04 when the work failed).</summary>

@@ -56,6 +56,7 @@ namespace TELTANORSystem.Servers
         }
 
         internal static readonly SettingsStore Settings = new SettingsStore();
+        private static List<Dictionary<string, string>> _districts;
         private static readonly List<string[]> _updates = new List<string[]>();
         private static readonly List<string> _requested = new List<string>();
         private static readonly Dictionary<string, List<Dictionary<string, string>>> _masterFiles = new Dictionary<string, List<Dictionary<string, string>>>();
@@ -118,9 +119,11 @@ namespace TELTANORSystem.Servers
             return result;
         }
 
+        /// <summary>The district's name from the district master, read once (the caption asks on every resize).</summary>
         internal static string DistrictName(string no, string year)
         {
-            Dictionary<string, string> row = StandIn.Table("GLDSYS.DISTRICT.txt").FirstOrDefault(r => r["No"] == no && r["YrNo"] == year);
+            _districts = _districts ?? StandIn.Table("GLDSYS.DISTRICT.txt");
+            Dictionary<string, string> row = _districts.FirstOrDefault(r => r["No"] == no && r["YrNo"] == year);
             return row == null ? "" : row["Name"];
         }
     }
