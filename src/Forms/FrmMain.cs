@@ -404,19 +404,19 @@ namespace GalneNex.Forms
                         if (Search_Text == TeltanorSearchBox.DefaultText || String.IsNullOrWhiteSpace(Search_Text)) //when key is pressed after text is inputed
                         {
                             n2.BackColor = backColor;
-                            n2.ForeColor = Control.DefaultForeColor;
+                            n2.ForeColor = foreColor;
                             is_find = true;
                         }
                         else if (n2.Text.ToUpper().Contains(SearChTeXt))
                         {
                             // On a white-text tree, matches switch to black so the text stays
                             // readable on the highlight.
-                            if (foreColor == Color.White)
+                            if (foreColor.ToArgb() == Color.White.ToArgb())
                             {
                                 n2.ForeColor = Color.Black;
                             }
 
-                            if (backColor == Color.Yellow)
+                            if (backColor.ToArgb() == Color.Yellow.ToArgb())
                             {
                                 n2.BackColor = Color.Red;
                             }
@@ -438,16 +438,16 @@ namespace GalneNex.Forms
                             if (Search_Text == TeltanorSearchBox.DefaultText || String.IsNullOrWhiteSpace(Search_Text))
                             {
                                 n3.BackColor = backColor;
-                                n3.ForeColor = Control.DefaultForeColor;
+                                n3.ForeColor = foreColor;
                                 is_find = true;
                             }
                             else if (n3.Text.ToUpper().Contains(SearChTeXt))
                             {
-                                if (foreColor == Color.White)
+                                if (foreColor.ToArgb() == Color.White.ToArgb())
                                 {
                                     n3.ForeColor = Color.Black;
                                 }
-                                if (backColor == Color.Yellow)
+                                if (backColor.ToArgb() == Color.Yellow.ToArgb())
                                 {
                                     n3.BackColor = Color.Red;
                                 }

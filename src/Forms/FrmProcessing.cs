@@ -435,6 +435,7 @@ namespace GalneNex.Forms
             fmParms.RootDirectory = fmJCLLaunch.RootDirectory;
             fmParms.FileName = stepname + ".parms";
             GrdParms.Rows.Clear(); 
+            GrdParmsNew.Rows.Clear();
                     
             if (!fmParms.LoadFile()) MessageBox.Show("Fail to load parms:" + fmParms.FileName);
             string parameter;

@@ -920,6 +920,7 @@ namespace GalneNex.Forms
 			// The list is rebuilt from scratch on every call, so it always mirrors
 			// FmProfileSteps.FileLines.
 			this.LstSteps.Items.Clear();
+			lastindex = -1;
 
 			// Both grids share the steps file's line list, so their step choices follow what was
 			// just loaded.
@@ -953,6 +954,13 @@ namespace GalneNex.Forms
 				} else {
 					this.LstSteps.SelectedIndex = 0;
 				}
+			}
+			// The step handlers rebuild the list while working is set, which keeps the selection
+			// handler from loading the step's files, so they are loaded here.
+			if (working) {
+				working = false;
+				LstSteps_SelectedIndexChanged(this, EventArgs.Empty);
+				working = true;
 			}
 
 		}

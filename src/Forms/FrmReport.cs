@@ -703,6 +703,8 @@ namespace GalneNex.Forms
 
         private void ViewJobScriptToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (_FrmJobScript.IsDisposed)
+                _FrmJobScript = new FrmJobScript();
             _FrmJobScript.RichTextBox1.Clear();
             // This stops at Length - 1 because ProcessReport always leaves one extra trailing slot
             // in holdJobScript.

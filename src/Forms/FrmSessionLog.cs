@@ -65,6 +65,9 @@ namespace GalneNex.Forms
                 this.txtLog.Clear();
             }
 
+            // Each pass's new lines are gathered newest first and the text is set once, since
+            // every set of the text re-measures the whole box.
+            string newLines = "";
             // Also sets FormTitle, which Load passes to SetFormTitle right after this call, so the
             // title must be set before the title is applied.
             switch (_screenType)
@@ -79,7 +82,7 @@ namespace GalneNex.Forms
                     {
                         // Prepending each entry in list order leaves the newest message on the
                         // first line; appending instead would reverse the display order.
-                        this.txtLog.Text = GlobalVariables.__ALLStatus[i] + Environment.NewLine + this.txtLog.Text;
+                        newLines = GlobalVariables.__ALLStatus[i] + Environment.NewLine + newLines;
                     }
                     // Taken after the loop so the next pass starts at the first unseen entry; this
                     // must stay in step with the loop bound or entries repeat or are skipped.
@@ -89,7 +92,7 @@ namespace GalneNex.Forms
                     FormTitle = "APY Session Logs";
                     for (int i = __Last_Count; i < GlobalVariables.__APYStatus.Count; i++)
                     {
-                        this.txtLog.Text = GlobalVariables.__APYStatus[i] + Environment.NewLine + this.txtLog.Text;
+                        newLines = GlobalVariables.__APYStatus[i] + Environment.NewLine + newLines;
                     }
                     __Last_Count = GlobalVariables.__APYStatus.Count;
                     break;
@@ -97,7 +100,7 @@ namespace GalneNex.Forms
                     FormTitle = "VND Session Logs";
                     for (int i = __Last_Count; i < GlobalVariables.__VNDStatus.Count; i++)
                     {
-                        this.txtLog.Text = GlobalVariables.__VNDStatus[i] + Environment.NewLine + this.txtLog.Text;
+                        newLines = GlobalVariables.__VNDStatus[i] + Environment.NewLine + newLines;
                     }
                     __Last_Count = GlobalVariables.__VNDStatus.Count;
                     break;
@@ -105,7 +108,7 @@ namespace GalneNex.Forms
                     FormTitle = "Custom Session Logs";
                     for (int i = __Last_Count; i < GlobalVariables.__CUSStatus.Count; i++)
                     {
-                        this.txtLog.Text = GlobalVariables.__CUSStatus[i] + Environment.NewLine + this.txtLog.Text;
+                        newLines = GlobalVariables.__CUSStatus[i] + Environment.NewLine + newLines;
                     }
                     __Last_Count = GlobalVariables.__CUSStatus.Count;
                     break;
@@ -113,11 +116,13 @@ namespace GalneNex.Forms
                     FormTitle = "PAY Session Logs";
                     for (int i = __Last_Count; i < GlobalVariables.__PAYStatus.Count; i++)
                     {
-                        this.txtLog.Text = GlobalVariables.__PAYStatus[i] + Environment.NewLine + this.txtLog.Text;
+                        newLines = GlobalVariables.__PAYStatus[i] + Environment.NewLine + newLines;
                     }
                     __Last_Count = GlobalVariables.__PAYStatus.Count;
                     break;
             }
+            if (newLines.Length > 0)
+                this.txtLog.Text = newLines + this.txtLog.Text;
         }
         #endregion
         #endregion

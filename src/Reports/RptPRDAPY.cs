@@ -505,6 +505,7 @@ namespace GalneNex.Reports
         {
 
             lstSteps.Items.Clear();
+            lastStepIndex = -1;
 
             foreach (string rawstr in fmProfileRules.FileLines)
             {
@@ -687,6 +688,7 @@ namespace GalneNex.Reports
         private void BtnCheckFileExists_Click(object sender, EventArgs e)
         {
 
+            _sfi_APY_JOB_STDLIST.FileName = "/var/opt/teltanor/jobsched/stdlists/stdlist." + fmJCLLaunch.FileJobNumber;
             if (ServerFileCheckFileExists(ref _sfi_APY_JOB_STDLIST))
             {
                 System.Windows.Forms.MessageBox.Show("CheckFileExists returned status:" + _sfi_APY_JOB_STDLIST.ProcessReturnStatus);
@@ -816,6 +818,7 @@ namespace GalneNex.Reports
             sfi_FileList.ExecuteCommand = "ls -lh " + _RootDirectoryData + "*.desc";
             AddToStatus("RptPRDAPY_Load_Load:ServerFileCMD2FileGetResult - ExecuteCommand:" + sfi_FileList.ExecuteCommand);
             lstProfiles.Items.Clear();
+            lastindex = -1;
             lstSelectProfile.Items.Clear();
 
             if (ServerFileCMD2FileGetResult(ref sfi_FileList, true, false, true))

@@ -165,7 +165,7 @@ namespace TELTANORSystem.GUI.Controls
 
         public DateTime DateOnScreen
         {
-            get { return _empty ? ZERO_DATE : Value.Date; }
+            get { return (ShowCheckBox ? !Checked : _empty) ? ZERO_DATE : Value.Date; }
             set { if (value == ZERO_DATE) ClearDate(); else Value = value; }
         }
 
@@ -187,6 +187,23 @@ namespace TELTANORSystem.GUI.Controls
         {
             _empty = ShowCheckBox && !Checked;
             base.OnValueChanged(eventargs);
+        }
+
+        /// <summary>Mono's picker puts a typed part straight into Value, which throws when the date falls outside
+        /// MinDate..MaxDate; such a keystroke is refused and the value kept, as Windows' control does.</summary>
+        protected override void WndProc(ref Message m)
+        {
+            DateTime kept = base.Value, min = MinDate, max = MaxDate;
+            MinDate = MinimumDateTime;
+            MaxDate = MaximumDateTime;
+            try { base.WndProc(ref m); }
+            finally
+            {
+                if (base.Value < min || base.Value > max)
+                    base.Value = kept;
+                MinDate = min;
+                MaxDate = max;
+            }
         }
     }
 
@@ -257,7 +274,7 @@ namespace TELTANORSystem.GUI.Controls
             set { DefaultCellStyle.WrapMode = value ? DataGridViewTriState.True : DataGridViewTriState.False; }
         }
 
-        public int RowIndex => CurrentCell == null ? -1 : CurrentCell.RowIndex;
+        public int RowIndex => SelectedRows.Count > 0 ? SelectedRows[0].Index : CurrentCell == null ? -1 : CurrentCell.RowIndex;
 
         public object GetCellValue(int col, int row) => Rows[row].Cells[col].Value;
 

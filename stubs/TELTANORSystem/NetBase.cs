@@ -322,11 +322,12 @@ namespace TELTANORSystem.TELTANORNetBase
     {
         public static void PrintForm(Form form, bool wholeWindow, bool tellUser)
         {
-            Rectangle area = wholeWindow ? new Rectangle(0, 0, form.Width, form.Height) : form.ClientRectangle;
+            Rectangle area = Rectangle.Intersect(wholeWindow ? form.Bounds : form.RectangleToScreen(form.ClientRectangle), SystemInformation.VirtualScreen);
             string file = StandIn.LocalFile("prints", form.Name + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".png");
             using (Bitmap picture = new Bitmap(Math.Max(1, area.Width), Math.Max(1, area.Height)))
             {
-                form.DrawToBitmap(picture, new Rectangle(0, 0, area.Width, area.Height));
+                using (Graphics screen = Graphics.FromImage(picture))
+                    screen.CopyFromScreen(area.Location, Point.Empty, area.Size);
                 picture.Save(file, ImageFormat.Png);
             }
             if (tellUser)

@@ -69,7 +69,7 @@ namespace GalneNex.Tests
                 Assert.True(Node("RP01").Parent.IsExpanded);
 
                 Color back = Main.tvMain.BackColor;
-                Main.tvMain.BackColor = Color.Yellow;
+                Main.tvMain.BackColor = Color.FromArgb(Color.Yellow.ToArgb());
                 App.Call(Main, "TeltanorSearchBox_SearchInvolked", "profiles");
                 Assert.Equal(Color.Red, Node("OP01").BackColor);
                 Main.tvMain.BackColor = back;
@@ -121,7 +121,10 @@ namespace GalneNex.Tests
             App.Ui(() => App.Click(Main, "MnuPrintScreen_Click"));
             string file = App.Dialogs.Split(new[] { "printed to " }, StringSplitOptions.None)[1].Trim();
             using (Bitmap picture = new Bitmap(file))
+            {
                 Assert.Equal(Main.Width, picture.Width);
+                Assert.True(Enumerable.Range(0, picture.Height).Select(y => picture.GetPixel(picture.Width / 4, y)).Distinct().Count() > 1);
+            }
         }
 
         [Fact]

@@ -138,6 +138,7 @@ namespace GalneNex.Tests
                 FrmProcessing form = OpenProcessing("runner");
                 App.Call(form, "GrdSteps_CellContentClick", form.GrdSteps, new DataGridViewCellEventArgs(form.colLaunch.Index, 1));
                 Assert.Contains("echo second step", form.fmJCLOriginal.Contents);
+                Assert.Equal(new[] { "RUNDATE" }, form.GrdParmsNew.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value.ToString()));
                 form.Close();
             });
         }

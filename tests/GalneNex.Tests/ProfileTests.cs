@@ -129,6 +129,22 @@ namespace GalneNex.Tests
         }
 
         [Fact]
+        public void StepTabsShowTheCopiedStepSoSaveWritesItsFiles()
+        {
+            NewProfile("tabber");
+            App.Ui(() =>
+            {
+                FrmProfile form = OpenProfile("tabber");
+                App.Click(form, "TsbCopyStep_Click");
+                form.FmStepsDesc.txtFile.Text = "Copied step";
+                App.Click(form, "MnuSave_Click");
+                form.Close();
+            }, "load");
+            Assert.Equal("Copied step", File.ReadAllText(App.Area("tabber/load.desc")).Trim());
+            Assert.StartsWith("Extract step", File.ReadAllText(App.Area("tabber/extract.desc")));
+        }
+
+        [Fact]
         public void SaveWritesTheChangedStepDescriptionAndTheParameterGrid()
         {
             NewProfile("saver");

@@ -73,12 +73,30 @@ namespace GalneNex.Tests
                 Assert.Contains("Job #", rpt.fmLaunchResult.Contents);
                 App.Click(rpt, "BtnShowjob_Click");
                 Assert.Contains("Title from GUI launch of:?", rpt.fmShowjob.Contents);
-                App.Click(rpt, "BtnCheckFileExists_Click");
                 App.Click(rpt, "BtnHowTo_Click");
-                GlobalVariables.__frmReport.Close();
             });
-            Assert.Contains("FileName required", App.Dialogs);
             Assert.Contains("There are several file types", App.Dialogs);
+            string stdlist = "/var/opt/teltanor/jobsched/stdlists/stdlist." + App.Ui(() => rpt.fmJCLLaunch.FileJobNumber);
+            for (int i = 0; i < 100 && !File.Exists(stdlist); i++)
+                Thread.Sleep(100);
+            App.Ui(() => { App.Click(rpt, "BtnCheckFileExists_Click"); GlobalVariables.__frmReport.Close(); });
+            Assert.Contains("CheckFileExists returned status:01", App.Dialogs);
+        }
+
+        [Fact]
+        public void SetupTabFollowsARenamedProfile()
+        {
+            ProfileTests.NewProfile("rptold");
+            RptPRDAPY rpt = App.Ui(() => OpenReport());
+            App.Ui(() =>
+            {
+                rpt.lstProfiles.SelectedItem = "rptold";
+                App.Click(rpt, "BtnProfileRename_Click");
+                App.Click(rpt, "BtnStepCopy_Click");
+                GlobalVariables.__frmReport.Close();
+            }, "rptolder", "load");
+            Assert.Contains("load", File.ReadAllText(App.Area("rptolder.steps")));
+            Assert.False(File.Exists(App.Area("rptold.steps")));
         }
     }
 }

@@ -64,6 +64,21 @@ namespace GalneNex.Tests
         }
 
         [Fact]
+        public void JobScriptCanBeViewedAgainAfterItsWindowIsClosed()
+        {
+            App.Ui(() =>
+            {
+                FrmReport report = OpenReport();
+                App.Click(report, "TlStrpBttnSubmit_Click");
+                App.Click(report, "ViewJobScriptToolStripMenuItem_Click");
+                App.Last<FrmJobScript>().Close();
+                App.Click(report, "ViewJobScriptToolStripMenuItem_Click");
+                Assert.Contains(" PRD100ST", App.Last<FrmJobScript>().RichTextBox1.Text);
+                report.Close();
+            });
+        }
+
+        [Fact]
         public void SubmitWithoutADateOrOutsideTheYearSendsNothing()
         {
             FrmReport report = App.Ui(() => OpenReport());
