@@ -707,6 +707,8 @@ namespace GalneNex.Forms
 			// then taken again, so the grid is saved on every Save.
 			try {
 				this.working = true;
+				// The step grid shares the profile grid's table, so its cell edit is ended too.
+				FgStepParms.ValidateChildren();
 				FgProfileParms.SaveFileFromScreen();
 			}
 			finally {

@@ -19,6 +19,7 @@ namespace GalneNex.UserControls
             this.grdParms = new System.Windows.Forms.DataGridView();
             this.pnlOptions = new System.Windows.Forms.Panel();
             this.btnDeleteLine = new System.Windows.Forms.Button();
+            this.btnAddLine = new System.Windows.Forms.Button();
             this.btnImportParms = new System.Windows.Forms.Button();
             this.btnUndo = new System.Windows.Forms.Button();
             this.btnShowInfo = new System.Windows.Forms.Button();
@@ -46,6 +47,7 @@ namespace GalneNex.UserControls
             // pnlOptions
             // 
             this.pnlOptions.Controls.Add(this.btnDeleteLine);
+            this.pnlOptions.Controls.Add(this.btnAddLine);
             this.pnlOptions.Controls.Add(this.btnImportParms);
             this.pnlOptions.Controls.Add(this.btnUndo);
             this.pnlOptions.Controls.Add(this.btnShowInfo);
@@ -66,6 +68,17 @@ namespace GalneNex.UserControls
             this.btnDeleteLine.Text = "Delete Line";
             this.btnDeleteLine.UseVisualStyleBackColor = true;
             this.btnDeleteLine.Click += new System.EventHandler(this.btnDeleteLine_Click);
+            // 
+            // btnAddLine
+            // 
+            this.btnAddLine.Location = new System.Drawing.Point(361, 3);
+            this.btnAddLine.Name = "btnAddLine";
+            this.btnAddLine.Size = new System.Drawing.Size(72, 19);
+            this.btnAddLine.TabIndex = 8;
+            this.btnAddLine.Text = "Add Line";
+            this.btnAddLine.UseVisualStyleBackColor = true;
+            this.btnAddLine.Visible = false;
+            this.btnAddLine.Click += new System.EventHandler(this.btnAddLine_Click);
             // 
             // btnImportParms
             // 
@@ -151,5 +164,6 @@ namespace GalneNex.UserControls
         internal System.Windows.Forms.ToolTip ToolTip1;
         internal System.Windows.Forms.Button btnImportParms;
         internal System.Windows.Forms.Button btnDeleteLine;
+        internal System.Windows.Forms.Button btnAddLine;
     }
 }

@@ -474,6 +474,15 @@ namespace GalneNex.UserControls
             return true;
         }
 
+        /// <summary>
+        /// Mono's ValidateChildren does not end the grid's cell edit, so it is ended here first.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            grdParms.EndEdit();
+            return base.ValidateChildren();
+        }
+
         public bool SaveFileFromScreen() {
             if (FileName == "")
             {
@@ -951,6 +960,13 @@ namespace GalneNex.UserControls
             grdParms.Columns[5].DataPropertyName = "Required";
             grdParms.Columns[6].DataPropertyName = "Scope";
             grdParms.Columns[7].DataPropertyName = "Allow Override";
+            // Mono's grid loses or breaks a line typed into the row for new records, so there
+            // lines are added with the Add Line button instead.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                grdParms.AllowUserToAddRows = false;
+                btnAddLine.Visible = true;
+            }
             return ("");
         }
 
@@ -970,6 +986,17 @@ namespace GalneNex.UserControls
                     _parms.Rows.Add(row);
                 }
             }
+        }
+
+        private void btnAddLine_Click(object sender, EventArgs e)
+        {
+            // A new row of the selected step, as Import JCL Parms adds them, so the step filter
+            // shows it; it becomes the current row.
+            DataRow row = _parms.NewRow();
+            row["Scope"] = _selectedstep;
+            _parms.Rows.Add(row);
+            grdParms.CurrentCell = grdParms.Rows[grdParms.Rows.Count - 1].Cells[0];
+            grdParms.Focus();
         }
 
         private void BtnShowInfo_Click(object sender, EventArgs e)
@@ -1041,9 +1068,9 @@ namespace GalneNex.UserControls
         {
             try
             {
-                // Removing the current row also removes it from the bound view; with no current
-                // row the failure is ignored.
-                grdParms.Rows.Remove(grdParms.CurrentRow);
+                // Deleting the current row's DataRowView removes the line from the table and the
+                // bound view; with no current row the failure is ignored.
+                ((DataRowView)grdParms.CurrentRow.DataBoundItem).Delete();
             }
             catch { }
         }
@@ -1063,6 +1090,14 @@ namespace GalneNex.UserControls
             // types set and lock it, the others unlock it for entry.
             if(myi == 2)
             {
+                // Mono's combo cell stores the picked item's Description; it is put back as that
+                // item's Value, and the change this raises applies the rules below.
+                DataRow picked = _types.Rows.Cast<DataRow>().FirstOrDefault(t => t["Description"].Equals(grdParms.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+                if (picked != null)
+                {
+                    grdParms.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = picked["Value"];
+                    return;
+                }
                 // Value.ToString throws if the Type cell is cleared to null.
                 switch (grdParms.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().TrimEnd())
                 {

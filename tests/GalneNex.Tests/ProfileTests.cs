@@ -162,6 +162,33 @@ namespace GalneNex.Tests
         }
 
         [Fact]
+        public void ParameterGridAddsATypedLineDeletesAnotherAndSaves()
+        {
+            NewProfile("liner");
+            File.Copy(App.Area("_profile.dtparms"), App.Area("liner.dtparms"));
+            App.Ui(() =>
+            {
+                FrmProfile form = OpenProfile("liner");
+                UcFileGrid grid = App.Get<UcFileGrid>(form, "FgStepParms");
+                form.TcSetup.SelectedTab = form.TpSetupSteps;
+                form.TcSetupSteps.SelectedTab = App.Get<TabPage>(form, "tpSetupStepsParmRule");
+                DataGridView rows = App.Get<DataGridView>(grid, "grdParms");
+                App.Click(grid, "btnAddLine_Click");
+                rows.CurrentRow.Cells["Parameter"].Value = "CUTOFF";
+                rows.CurrentRow.Cells["Type"].Value = "mm/dd/ccyy date";
+                rows.CurrentRow.Cells["Value"].Value = "07/04/2024";
+                Assert.Equal("10", rows.CurrentRow.Cells["Length"].Value);
+                rows.CurrentCell = rows.Rows[0].Cells[0];
+                App.Click(grid, "btnDeleteLine_Click");
+                App.Click(form, "MnuSave_Click");
+                form.Close();
+            });
+            string saved = File.ReadAllText(App.Area("liner.dtparms"));
+            Assert.Matches("<Parameter>CUTOFF</Parameter>\\s*<Type>D1</Type>", saved);
+            Assert.DoesNotContain("RUNDATE", saved);
+        }
+
+        [Fact]
         public void ShowFileInfoTellsTheServersFileInfo()
         {
             App.Ui(() =>
