@@ -949,7 +949,6 @@ namespace GalneNex.UserControls
             // The grid binds to this view, not to _parms directly, so rows hidden by the scope
             // filter are still kept and saved.
             _parmsdataview = new DataView(_parms, scopefilter, "", DataViewRowState.CurrentRows);
-            grdParms.DataSource = _parmsdataview;
             // Column positions here must match the Add order above; ValidateData and the
             // CellValueChanged handler also rely on Type being column 2.
             grdParms.Columns[0].DataPropertyName = "Parameter";
@@ -960,6 +959,7 @@ namespace GalneNex.UserControls
             grdParms.Columns[5].DataPropertyName = "Required";
             grdParms.Columns[6].DataPropertyName = "Scope";
             grdParms.Columns[7].DataPropertyName = "Allow Override";
+            grdParms.DataSource = _parmsdataview;
             // Mono's grid loses or breaks a line typed into the row for new records, so there
             // lines are added with the Add Line button instead.
             if (Type.GetType("Mono.Runtime") != null)

@@ -190,17 +190,19 @@ namespace TELTANORSystem.GUI.Controls
         }
 
         /// <summary>Mono's picker puts a typed part straight into Value, which throws when the date falls outside
-        /// MinDate..MaxDate; such a keystroke is refused and the value kept, as Windows' control does.</summary>
+        /// MinDate..MaxDate; such a date is set to the nearest end of the range, as Windows' control does.</summary>
         protected override void WndProc(ref Message m)
         {
-            DateTime kept = base.Value, min = MinDate, max = MaxDate;
+            DateTime min = MinDate, max = MaxDate;
             MinDate = MinimumDateTime;
             MaxDate = MaximumDateTime;
             try { base.WndProc(ref m); }
             finally
             {
-                if (base.Value < min || base.Value > max)
-                    base.Value = kept;
+                if (base.Value < min)
+                    base.Value = min;
+                else if (base.Value > max)
+                    base.Value = max;
                 MinDate = min;
                 MaxDate = max;
             }

@@ -172,6 +172,7 @@ namespace GalneNex.Tests
                 UcFileGrid grid = App.Get<UcFileGrid>(form, "FgStepParms");
                 form.TcSetup.SelectedTab = form.TpSetupSteps;
                 form.TcSetupSteps.SelectedTab = App.Get<TabPage>(form, "tpSetupStepsParmRule");
+                App.Click(form, "TsbCopyStep_Click");
                 DataGridView rows = App.Get<DataGridView>(grid, "grdParms");
                 App.Click(grid, "btnAddLine_Click");
                 rows.CurrentRow.Cells["Parameter"].Value = "CUTOFF";
@@ -182,9 +183,9 @@ namespace GalneNex.Tests
                 App.Click(grid, "btnDeleteLine_Click");
                 App.Click(form, "MnuSave_Click");
                 form.Close();
-            });
+            }, "second");
             string saved = File.ReadAllText(App.Area("liner.dtparms"));
-            Assert.Matches("<Parameter>CUTOFF</Parameter>\\s*<Type>D1</Type>", saved);
+            Assert.Matches("(?s)<Parameter>CUTOFF</Parameter>\\s*<Type>D1</Type>.*<Scope>second</Scope>", saved);
             Assert.DoesNotContain("RUNDATE", saved);
         }
 
