@@ -1455,12 +1455,12 @@ namespace GalneNex
                 {
                 // Each removal is wrapped in try blocks. Removing a handler that is not attached
                 // does nothing.
-                GlobalVariables.__js01SCB.NotifyProcessCommand -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerProcessReadFileInfo);
-                GlobalVariables.__js01SCB.NotifyProcessCommand -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileWriteProcess);
-                GlobalVariables.__js01SCB.NotifyProcessCommand -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileTranslateNameProcess);
-                GlobalVariables.__js01SCB.NotifyProcessCommand -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileDeleteProcess);
-                GlobalVariables.__js01SCB.NotifyProcessCommand -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileSet_Get_EnvProcess);
-                GlobalVariables.__js01SCB.NotifyProcessCommand -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileReadProcess);
+                GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerProcessReadFileInfo);
+                GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileWriteProcess);
+                GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileTranslateNameProcess);
+                GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileDeleteProcess);
+                GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileSet_Get_EnvProcess);
+                GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileReadProcess);
 
                 GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileCMD2FileGetResultProcess);
                 GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileCheckFileExistsProcess);
@@ -1570,11 +1570,13 @@ namespace GalneNex
             // resend being sure to use the correct taskInfo
             GlobalVariables.__js01SocketProxy.TaskInfo = GlobalVariables.__js01TaskInfo;
 
-            // These checks run after the flags are set and the handlers attached. Returning here
-            // sends nothing and gives false.
+            // These checks run after the flags are set and the handlers attached, so returning
+            // here detaches them again; it sends nothing and gives false.
             if (sfi.FileName.Trim().Length < 1)
                 {
                 MessageBox.Show("ServerFileCMD2FileGetResult:  FileName required");
+                GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileCMD2FileGetResultProcess);
+                GlobalVariables.__js01SCB.NotifyServerTimeout -= new EventHandler(HandleTimeoutFileProcessing);
                 sfi.ProcessSuccess = false;
                 return sfi.ProcessSuccess;
                 }
@@ -1582,13 +1584,16 @@ namespace GalneNex
             if (sfi.ExecuteCommand.Trim().Length < 1)
                 {
                 MessageBox.Show("ServerFileCMD2FileGetResult:  ExecuteCommand required");
+                GlobalVariables.__js01SCB.NotifyReceiveComplete -= new EventHandler<Sockets.MySocketCallBack.NotifyReceiveEventArgs>(ServerFileCMD2FileGetResultProcess);
+                GlobalVariables.__js01SCB.NotifyServerTimeout -= new EventHandler(HandleTimeoutFileProcessing);
                 sfi.ProcessSuccess = false;
                 return sfi.ProcessSuccess;
                 }
 
 
-            // Create a command class to exec on server
-            ServerCommandInfo sci = new ServerCommandInfo(GlobalVariables.__js01SocketProxy.TaskInfo, "02", "08", "01", "Y", sfi.FileName.PadRight(250).Substring(0, 250) + sfi.ExecuteCommand.PadRight(250).Substring(0, 250), "NONE", "NONE", sfi.FileLineLength);
+            // Create a command class to exec on server; the command is padded to 250 but not cut,
+            // so a job's STDLIST name after its first 250 characters reaches the server.
+            ServerCommandInfo sci = new ServerCommandInfo(GlobalVariables.__js01SocketProxy.TaskInfo, "02", "08", "01", "Y", sfi.FileName.PadRight(250).Substring(0, 250) + sfi.ExecuteCommand.PadRight(250), "NONE", "NONE", sfi.FileLineLength);
             // Each flag defaults to "00" and becomes "01" only when its bool is true.
             sci.MessParm_2_1 = "00";
             sci.MessParm_2_2 = "00";

@@ -40,11 +40,10 @@ namespace GalneNex
 							{
 								TELTANORGlobal.CmdLineDictionary.Remove("desc");
 								// Rebuilds "desc" from the raw joined arguments, taking the text
-								// between "desc=" and the next comma. With no comma after it,
-								// IndexOf returns -1, the length goes negative, Substring throws
-								// and the catch leaves "desc" removed.
+								// between "desc=" and the next comma, or the end when no comma
+								// follows it.
 								TELTANORGlobal.CmdLineDictionary.Add("desc", string.Join("", cmdArgs).ToString().Substring(string.Join("", cmdArgs).ToString().IndexOf("desc=") + 5,
-									string.Join("", cmdArgs).ToString().IndexOf(",", string.Join("", cmdArgs).ToString().IndexOf("desc=")) - string.Join("", cmdArgs).ToString().IndexOf("desc=") - 5));
+									(string.Join("", cmdArgs).ToString() + ",").IndexOf(",", string.Join("", cmdArgs).ToString().IndexOf("desc=")) - string.Join("", cmdArgs).ToString().IndexOf("desc=") - 5));
 							}
 							catch (Exception) { }
 						}
@@ -125,13 +124,16 @@ namespace GalneNex
 
 			try
 			{
-				// If this connection fails the proxy stays unset and GetAppDates below calls
-				// SendCommand on it.
+				// Without this connection GetAppDates below cannot ask for the dates, so a
+				// failure shuts the program down.
 				GlobalVariables.__gl01SocketProxy = TELTANORSocketProxy.GetAdditionalSocket("FINSOCKET", GlobalVariables.__gl01TaskInfo, server, port, GlobalVariables.__gl01SCB);
 				GlobalVariables.__gl01SocketProxy.TaskInfo = GlobalVariables.__gl01TaskInfo;
 			}
-			catch (Exception)
-			{}
+			catch (Exception ex)
+			{
+				MessageBox.Show("Unable to connect to the finance server: " + ex.Message + System.Environment.NewLine + "Shutting down...");
+				System.Environment.Exit(0);
+			}
 
 			//initialize certain things needed for the app
 			GetAppDates();
@@ -142,7 +144,7 @@ namespace GalneNex
 			Setup_VAR_TELTANOR_DATA("TELTANOR_DATA", "A", false);
 			
 			// Startup waits here until the master-file callback sets this flag; both of its paths
-			// set it, including after a swallowed exception.
+			// set it, and a failure to load the master shuts the program down instead.
 			while (!GlobalVariables.__readyToShowForm)
 				Application.DoEvents();
 
@@ -273,7 +275,11 @@ namespace GalneNex
 						GlobalVariables.__objDistrict = (TELTANORSystem.Databases.GLDSYS.DISTRICT)GlobalVariables.__dctDistrict[Key];
 					}
 				}
-				catch (Exception) { }
+				catch (Exception ex)
+				{
+					MessageBox.Show("Unable to load the District Master: " + ex.Message + System.Environment.NewLine + "Shutting down...");
+					System.Environment.Exit(0);
+				}
 				GlobalVariables.__readyToShowForm = true;
 				return;
 			}
@@ -323,7 +329,11 @@ namespace GalneNex
 					GlobalVariables.__objDistrict = (TELTANORSystem.Databases.GLDSYS.DISTRICT)GlobalVariables.__dctDistrict[Key];
 				}
 			}
-			catch (Exception) { }
+			catch (Exception ex)
+			{
+				MessageBox.Show("Unable to load the District Master: " + ex.Message + System.Environment.NewLine + "Shutting down...");
+				System.Environment.Exit(0);
+			}
 			
 			GlobalVariables.__readyToShowForm = true;
 		}

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using TELTANORSystem.TELTANORNetBase;
 using System.Xml.Linq;
@@ -314,11 +315,11 @@ namespace GalneNex
                               Int32.TryParse(args.StrInfo.Substring(00, 02), out GlobalVariables.__appDateCurFY.__fy_no);
                               try
                               {
-                                   // The date is rebuilt as MM/dd/yyyy before parsing.
-                                   // Convert.ToDateTime uses the current culture, so this read
-                                   // depends on that month-first order.
+                                   // The date is rebuilt as MM/dd/yyyy before parsing, with the
+                                   // invariant culture, which reads that month-first order
+                                   // whatever the client's culture.
                                    GlobalVariables.__appDateCurFY.__App_date =
-                                   Convert.ToDateTime(args.StrInfo.Substring(06,02) + "/" + args.StrInfo.Substring(08,02) + "/" + args.StrInfo.Substring(02,04));
+                                   Convert.ToDateTime(args.StrInfo.Substring(06,02) + "/" + args.StrInfo.Substring(08,02) + "/" + args.StrInfo.Substring(02,04), System.Globalization.CultureInfo.InvariantCulture);
                               }
                               catch (Exception ex_00)
                               {
@@ -329,7 +330,7 @@ namespace GalneNex
                               try
                               {
                                    GlobalVariables.__appDateCurFY.__fy_date_beg =
-                                   Convert.ToDateTime(args.StrInfo.Substring(14, 02) + "/" + args.StrInfo.Substring(16, 02) + "/" + args.StrInfo.Substring(10,04));
+                                   Convert.ToDateTime(args.StrInfo.Substring(14, 02) + "/" + args.StrInfo.Substring(16, 02) + "/" + args.StrInfo.Substring(10,04), System.Globalization.CultureInfo.InvariantCulture);
                               }
                               catch (Exception ex_01)
                               {
@@ -338,7 +339,7 @@ namespace GalneNex
                               try
                               {
                                    GlobalVariables.__appDateCurFY.__fy_date_end =
-                                   Convert.ToDateTime(args.StrInfo.Substring(22, 02) + "/" + args.StrInfo.Substring(24, 02) + "/" + args.StrInfo.Substring(18,04));
+                                   Convert.ToDateTime(args.StrInfo.Substring(22, 02) + "/" + args.StrInfo.Substring(24, 02) + "/" + args.StrInfo.Substring(18,04), System.Globalization.CultureInfo.InvariantCulture);
                               }
                               catch (Exception ex_02)
                               {
@@ -481,13 +482,15 @@ namespace GalneNex
 
             /// <summary>
             /// Disables every enabled Button and ListBox, at any depth, and records their names.
-            /// Unlock re-enables every control it visits, not just the ones recorded.
+            /// Unlock re-enables only the controls recorded.
             /// </summary>
             internal static void LockUnlockControls(Control ctrlparent, bool ApplyLock = true, bool InitializeNames = true)
             {
                 if (ApplyLock == true)
                 {
-                    if (InitializeNames == true)
+                    // A lock inside another one keeps the names the outer lock recorded, so the
+                    // first unlock still re-enables them.
+                    if (InitializeNames == true && LockName.Cast<string>().All(n => n == ""))
                         LockName = new ArrayList();
 
                     foreach (Control ctrl in ctrlparent.Controls)
@@ -522,11 +525,10 @@ namespace GalneNex
                         {
                             try
                             {
-                                ctrl.Enabled = true;
                                 // If the name is missing, IndexOf returns -1 and the indexer
-                                // throws. The catch skips that, but the control has already been
-                                // enabled.
+                                // throws. The catch skips that before the control is enabled.
                                 LockName[LockName.IndexOf(ctrl.Name)] = "";
+                                ctrl.Enabled = true;
                             }
                             catch (Exception ex)
                             {

@@ -40,7 +40,10 @@ namespace GalneNex.Forms
                             // For example, 49.5 becomes 51. A new Font is built because Font.Size
                             // is read-only.
                             var v_font = new System.Drawing.Font(RichTextBox1.Font.FontFamily, Convert.ToSingle(RichTextBox1.Font.SizeInPoints + 1.5));
+                            var v_oldFont = RichTextBox1.Font;
                             RichTextBox1.Font = v_font;
+                            // The form's own font, which the box starts with, is not released.
+                            if (v_oldFont != Font) v_oldFont.Dispose();
                         }
                     }
                     else if (v_keyEvent.KeyCode == Keys.Subtract)
@@ -50,7 +53,9 @@ namespace GalneNex.Forms
                         {    //最小で5
                             // Likewise the size can drop below 5. For example, 5.5 becomes 4.
                             var v_font = new System.Drawing.Font(RichTextBox1.Font.FontFamily, Convert.ToSingle(RichTextBox1.Font.SizeInPoints - 1.5));
+                            var v_oldFont = RichTextBox1.Font;
                             RichTextBox1.Font = v_font;
+                            if (v_oldFont != Font) v_oldFont.Dispose();
                         }
                     }
                 }

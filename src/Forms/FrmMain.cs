@@ -823,7 +823,7 @@ namespace GalneNex.Forms
                         frmSessionLog.WindowState = FormWindowState.Normal;
                     }
                     catch (Exception ex)
-                    { }
+                    { MessageBox.Show(ex.Message, LN.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
                     break;
 
@@ -852,7 +852,7 @@ namespace GalneNex.Forms
                         frmSessionLog.WindowState = FormWindowState.Normal;
                     }
                     catch (Exception ex)
-                    { }
+                    { MessageBox.Show(ex.Message, LN.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     break;
                 case "OP07":
                     if (RemoveUserControls("OP07") == true)
@@ -881,7 +881,7 @@ namespace GalneNex.Forms
                         frmSessionLog.WindowState = FormWindowState.Normal;
                     }
                     catch (Exception ex)
-                    { }
+                    { MessageBox.Show(ex.Message, LN.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     break;
 
                 case "OP10":
@@ -911,7 +911,7 @@ namespace GalneNex.Forms
                         frmSessionLog.WindowState = FormWindowState.Normal;
                     }
                     catch (Exception ex)
-                    { }
+                    { MessageBox.Show(ex.Message, LN.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     break;
 
                 case "RP01":
@@ -926,7 +926,7 @@ namespace GalneNex.Forms
                         GlobalVariables.__frmReport.WindowState = FormWindowState.Normal;
                     }
                     catch (Exception ex)
-                    { }
+                    { MessageBox.Show(ex.Message, LN.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     
                     break;
                 default:
@@ -1092,6 +1092,7 @@ namespace GalneNex.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, LN.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void ShowPAYProfilesControl(LinkNode LN)
@@ -1116,6 +1117,7 @@ namespace GalneNex.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, LN.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void ShowCUSProfilesControl(LinkNode LN)
@@ -1140,6 +1142,7 @@ namespace GalneNex.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, LN.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void ShowVNDProfilesControl(LinkNode LN)
@@ -1164,6 +1167,7 @@ namespace GalneNex.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, LN.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void ShowAPYProcessingControl(LinkNode LN)

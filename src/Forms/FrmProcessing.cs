@@ -170,7 +170,7 @@ namespace GalneNex.Forms
             {
                 // set the root directory from dir work
                 fmJCLLaunch.RootDirectory = _ucProcessing.RootDirectoryTemp;
-                fmJCLLaunch.FileName = "tmpname" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".jcl";
+                fmJCLLaunch.FileName = "tmpname" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".jcl";
                 fmJCLLaunch.ClearLines();
                 //Grab the original JCL contents to manipulate them.
                 fmJCLLaunch.FileLines = new System.Collections.ArrayList(fmJCLOriginal.FileLines);
@@ -219,8 +219,11 @@ namespace GalneNex.Forms
             try
             {   
                 // make sure all the lines show in the screen. Save the lines as they are now on the gui screen for fmjcllaunch
-                if (!fmJCLLaunch.SaveFileFromScreen()) MessageBox.Show("Fail to save JCL:" + fmJCLLaunch.FileName);
-                //erase the stdlist, debug and log files before launching the job.
+                if (!fmJCLLaunch.SaveFileFromScreen()) { MessageBox.Show("Fail to save JCL:" + fmJCLLaunch.FileName); return; }
+                //erase the stdlist, debug and log files before launching the job, where the job writes them.
+                fmSTDLIST.RootDirectory = fmJCLLaunch.RootDirectory;
+                fmDebug.RootDirectory = fmJCLLaunch.RootDirectory;
+                fmLog.RootDirectory = fmJCLLaunch.RootDirectory;
 
 
                 fmSTDLIST.FileName = fmJCLLaunch.FileName.TrimEnd().Replace(".jcl", ".std");
@@ -235,7 +238,7 @@ namespace GalneNex.Forms
 
                 fmJCLLaunch.FileNameSTDLIST = fmJCLLaunch.FileName.TrimEnd().Replace(".jcl", ".std");
 
-                fmJCLLaunch.ReportTitle = "Testing apyextract";
+                fmJCLLaunch.ReportTitle = "Title from GUI launch of:" + _selectedProfile;
 
 
                 fmJCLLaunch.ExecuteServerJob(); 
@@ -297,7 +300,7 @@ namespace GalneNex.Forms
                 fmShowjob.ClearLines(); 
                 fmShowjob.LoadLinestoScreen(); 
                 fmShowjob.RootDirectory = _ucProcessing.RootDirectoryTemp;
-                fmShowjob.FileName = "tmpname" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp";
+                fmShowjob.FileName = "tmpname" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp";
                 fmShowjob.ExecuteCommand = "sj ";
                 GlobalMethods.AddToStatus(_ucProcessing.ScreenType, "btnShowjob_Click:fmShowjob.ExecuteCommand>" + fmShowjob.ExecuteCommand + "<tempfile>" + fmShowjob.FileName);
                 fmShowjob.CMD2FileGetResult();

@@ -121,10 +121,10 @@ namespace GalneNex.Forms
 				}
 
 				PRDProcessServerCalls.ServerFileInfo serverFileInfo = new PRDProcessServerCalls.ServerFileInfo();
-				// This is a temp file for command output on the server. "hh" is the 12-hour clock,
-				// so for example 14:05:09 on a given day gives "...020509". Two calls in the same
+				// This is a temp file for command output on the server. "HH" is the 24-hour clock,
+				// so for example 14:05:09 on a given day gives "...140509". Two calls in the same
 				// second share one name.
-				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp";
+				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp";
 				GalneNex.Shared.GlobalMethods.AddToStatus(_ucProfiles.ScreenType, "btnStepCopy_Click:Copy file - temp name:" + serverFileInfo.FileName);
 				serverFileInfo.FileLineLength = 256;
 				string strRootDirectory = _ucProfiles.RootDirectoryData + _selectedProfile + "/";
@@ -225,7 +225,7 @@ namespace GalneNex.Forms
 				}
 
 				PRDProcessServerCalls.ServerFileInfo serverFileInfo = new PRDProcessServerCalls.ServerFileInfo();
-				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp";
+				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp";
 				GalneNex.Shared.GlobalMethods.AddToStatus(_ucProfiles.ScreenType, "btnStepdelete_Click:delete file - temp name:" + serverFileInfo.FileName);
 				serverFileInfo.FileLineLength = 256;
 				string strRootDirectory = _ucProfiles.RootDirectoryData + _selectedProfile + "/";
@@ -326,7 +326,7 @@ namespace GalneNex.Forms
 				}
 
 				PRDProcessServerCalls.ServerFileInfo serverFileInfo = new PRDProcessServerCalls.ServerFileInfo();
-				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp";
+				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp";
 				GalneNex.Shared.GlobalMethods.AddToStatus(_ucProfiles.ScreenType, "btnSteprename_Click:rename file - temp name:" + serverFileInfo.FileName);
 				serverFileInfo.FileLineLength = 256;
 				string strRootDirectory = _ucProfiles.RootDirectoryData + _selectedProfile + "/";
@@ -426,7 +426,7 @@ namespace GalneNex.Forms
 					return;
 				}
 				PRDProcessServerCalls.ServerFileInfo serverFileInfo = new PRDProcessServerCalls.ServerFileInfo();
-				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp";
+				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp";
 				GalneNex.Shared.GlobalMethods.AddToStatus(_ucProfiles.ScreenType, "btnProfileRename_Click:rename file - temp name:" + serverFileInfo.FileName);
 				serverFileInfo.FileLineLength = 256;
 				// A profile consists of four files beside its folder (.desc, .parms, .steps and
@@ -488,6 +488,11 @@ namespace GalneNex.Forms
 				FgProfileParms.FileName = txt + ".dtparms";
                 FgStepParms.FileName = txt + ".dtparms";
 				FgProfileParms.SaveFileFromScreen();
+				// The other editors point at the moved files too, and the step tabs are loaded
+				// again from the moved folder, so later saves and step commands use the new name.
+				FmProfileDesc.FileName = txt + ".desc";
+				FmProfileParms.FileName = txt + ".parms";
+				LoadStepsForProfileSetup(_selectedProfile, Convert.ToString(LstSteps.SelectedItem));
 			}
 			finally {
 				EnableDisableFields();
@@ -521,7 +526,7 @@ namespace GalneNex.Forms
 					return;
 				}
 				PRDProcessServerCalls.ServerFileInfo serverFileInfo = new PRDProcessServerCalls.ServerFileInfo();
-				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp";
+				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp";
 				GalneNex.Shared.GlobalMethods.AddToStatus(_ucProfiles.ScreenType, "btnProfileDelete_Click:delete file - temp name:" + serverFileInfo.FileName);
 				serverFileInfo.FileLineLength = 256;
 				serverFileInfo.ExecuteCommand = "rm  " + _ucProfiles.RootDirectoryData + DeleteProfileName + ".desc";
@@ -609,7 +614,7 @@ namespace GalneNex.Forms
 					return;
 				}
 				PRDProcessServerCalls.ServerFileInfo serverFileInfo = new PRDProcessServerCalls.ServerFileInfo();
-				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp";
+				serverFileInfo.FileName = _ucProfiles.RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp";
 				GalneNex.Shared.GlobalMethods.AddToStatus(_ucProfiles.ScreenType, "btnProfileCopy_Click:Copy file - temp name:" + serverFileInfo.FileName);
 				serverFileInfo.FileLineLength = 256;
 				serverFileInfo.ExecuteCommand = "cp -n " + _ucProfiles.RootDirectoryData + OldProfileName + ".desc " + _ucProfiles.RootDirectoryData + txt + ".desc";
@@ -684,20 +689,22 @@ namespace GalneNex.Forms
 			working = true;
 			try {
 				// Only the description and rules editors are saved here, each only when marked
-				// dirty. A failed save shows a message but does not stop the rest.
+				// dirty. A failed save shows a message and keeps the editor dirty, but does not
+				// stop the rest.
 				if ((this.FmStepsDesc.Dirty)) {
 					if ((this.FmStepsDesc.SaveFileFromScreen() == false)) {
 						MessageBox.Show("Fail to load desc:" + this.FmStepsDesc.FileName);
+					} else {
+						this.FmStepsDesc.Dirty = false;
 					}
 				}
 				if ((this.FmStepsRules.Dirty)) {
 					if ((this.FmStepsRules.SaveFileFromScreen() == false)) {
 						MessageBox.Show("Fail to load Rules:" + this.FmStepsRules.FileName);
+					} else {
+						this.FmStepsRules.Dirty = false;
 					}
 				}
-				// Dirty is cleared even when a save failed.
-				this.FmStepsDesc.Dirty = false;
-				this.FmStepsRules.Dirty = false;
 			}
 			finally {
 				EnableDisableFields();
@@ -804,9 +811,10 @@ namespace GalneNex.Forms
                     FgStepParms.JCLLines = FmStepsJCL.FileLines;
 
                 }
-            } catch {
-                // Any exception while loading leaves the tabs partly filled, with no message. The
+            } catch (Exception ex) {
+                // Any exception while loading leaves the tabs partly filled, so it is shown. The
                 // finally block still clears the flag.
+                MessageBox.Show(ex.Message);
                 return;
             } finally {
                 EnableDisableFields();

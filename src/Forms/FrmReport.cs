@@ -333,6 +333,7 @@ namespace GalneNex.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show("[" + GlobalVariables.__milestone + "] An error occurred submitting " + selTree.ToUpper() + Environment.NewLine + ex.Message, FormTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
@@ -379,7 +380,7 @@ namespace GalneNex.Forms
         {
             try
             {
-                GlobalVariables.__js01SCB.NotifyProcessCommand -= ProcessReport;
+                GlobalVariables.__js01SCB.NotifyReceiveComplete -= ProcessReport;
             }
             catch (Exception ex)
             {
@@ -634,7 +635,7 @@ namespace GalneNex.Forms
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("[" + GlobalVariables.__milestone + "] An error occurred retrieving the preset" + Environment.NewLine + ex.Message, FormTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -559,12 +559,13 @@ namespace GalneNex.Reports
 
             GlobalMethods.LockUnlockControls(this, true, true);
 
-            //Desc File
+            //Desc File (each file stays dirty when its save fails)
             if (fmStepsDesc.Dirty)
             {
                 if (!fmStepsDesc.SaveFileFromScreen()) {
                     System.Windows.Forms.MessageBox.Show("Fail to load desc:" + fmStepsDesc.FileName);
                 }
+                else fmStepsDesc.Dirty = false;
             }
 
 
@@ -575,6 +576,7 @@ namespace GalneNex.Reports
                 if (!fmJCLOriginal.SaveFileFromScreen()) {
                     System.Windows.Forms.MessageBox.Show("Fail to save JCL Original:" + fmJCLOriginal.FileName);
                 }
+                else fmJCLOriginal.Dirty = false;
             }
 
 
@@ -586,11 +588,9 @@ namespace GalneNex.Reports
                 {
                      System.Windows.Forms.MessageBox.Show("Fail to save Rules:" + fmStepsRules.FileName);
                 }
+                else fmStepsRules.Dirty = false;
             }
 
-            fmStepsDesc.Dirty = false;
-            fmJCLOriginal.Dirty = false;
-            fmStepsRules.Dirty = false;
 
             GlobalMethods.LockUnlockControls(this, false, true);
 
@@ -652,8 +652,13 @@ namespace GalneNex.Reports
             if (!fmJCLLaunch.SaveFileFromScreen())
             {
                 System.Windows.Forms.MessageBox.Show("Fail to save JCL:" + fmJCLLaunch.FileName);
+                return;
             }
 
+            //the old output files are erased where the job writes them
+            fmSTDLIST.RootDirectory = fmJCLLaunch.RootDirectory;
+            fmDebug.RootDirectory = fmJCLLaunch.RootDirectory;
+            fmLog.RootDirectory = fmJCLLaunch.RootDirectory;
             fmSTDLIST.FileName = fmJCLLaunch.FileName.TrimEnd(Array.Empty<char>()).Replace(".jcl", ".std");
             fmSTDLIST.DeleteFile();
             fmDebug.FileName = fmJCLLaunch.FileName.TrimEnd(Array.Empty<char>()).Replace(".jcl", ".debug");
@@ -677,7 +682,7 @@ namespace GalneNex.Reports
         private void BtnShowjob_Click(object sender, EventArgs e)
         {
             fmShowjob.RootDirectory = _RootDirectoryTemp;
-            fmShowjob.FileName = "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp";
+            fmShowjob.FileName = "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp";
             fmShowjob.ExecuteCommand = "sj ";
 
             AddToStatus("btnShowjob_Click:fmShowjob.ExecuteCommand>" + fmShowjob.ExecuteCommand + "<tempfile>" + fmShowjob.FileName);
@@ -702,7 +707,7 @@ namespace GalneNex.Reports
 
             //update JCL string
             fmJCLLaunch.RootDirectory = _RootDirectoryTemp;
-            fmJCLLaunch.FileName = "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".jcl";
+            fmJCLLaunch.FileName = "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".jcl";
             fmJCLLaunch.ClearLines();
 
             //copy the orginal jcl over assuming it only contnains file context lines and not other syntax lines
@@ -807,7 +812,7 @@ namespace GalneNex.Reports
             //get a list of profiles
             ServerFileInfo sfi_FileList = new ServerFileInfo
             {
-                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp"
+                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp"
             };
 
 
@@ -895,7 +900,7 @@ namespace GalneNex.Reports
 
             ServerFileInfo sfi_FileList = new ServerFileInfo
             {
-                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp"
+                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp"
             };
 
             AddToStatus("btnProfileCopy_Click:Copy file - temp name:" + sfi_FileList.FileName);
@@ -1045,7 +1050,7 @@ namespace GalneNex.Reports
 
             ServerFileInfo sfi_FileList = new ServerFileInfo
             {
-                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp"
+                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp"
             };
 
             AddToStatus("btnProfileRename_Click:rename file - temp name:" + sfi_FileList.FileName);
@@ -1174,7 +1179,7 @@ namespace GalneNex.Reports
     
             ServerFileInfo sfi_FileList = new ServerFileInfo
             {
-                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp"
+                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp"
             };
 
             AddToStatus("btnProfileDelete_Click:delete file - temp name:" + sfi_FileList.FileName);
@@ -1346,6 +1351,7 @@ namespace GalneNex.Reports
             }
             catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
         }
@@ -1390,7 +1396,7 @@ namespace GalneNex.Reports
 
             ServerFileInfo sfi_FileList = new ServerFileInfo
             {
-                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp"
+                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp"
             };
 
             AddToStatus("btnStepCopy_Click:Copy file - temp name:" + sfi_FileList.FileName);
@@ -1597,7 +1603,7 @@ namespace GalneNex.Reports
 
             ServerFileInfo sfi_FileList = new ServerFileInfo
             {
-                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp"
+                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp"
             };
 
             AddToStatus("btnSteprename_Click:rename file - temp name:" + sfi_FileList.FileName);
@@ -1749,7 +1755,7 @@ namespace GalneNex.Reports
 
             ServerFileInfo sfi_FileList = new ServerFileInfo
             {
-                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp"
+                FileName = _RootDirectoryTemp + "tmpname" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp"
             };
 
             AddToStatus("btnStepdelete_Click:delete file - temp name:" + sfi_FileList.FileName);

@@ -85,7 +85,7 @@ namespace GalneNex.UserControls
 
 			try
 			{
-				for (int i = 1; i <= 98; i++)
+				for (int i = 1; i <= 99; i++)
 				{
 					if (Shared.GlobalMethods.Mid(DistStr, i, 1) == "Y")
 					{

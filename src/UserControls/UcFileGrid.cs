@@ -149,7 +149,7 @@ namespace GalneNex.UserControls
                     // reported through MyAddStatus when a handler is attached.
                     if (PRDProcessServerCalls.ServerFileTranslateName(ref sfi))
                     {
-                        _RootDirectory = sfi.ProcessReturnValue;
+                        _RootDirectory = sfi.ProcessReturnValue.TrimEnd();
                         if (MyAddStatus != null) MyAddStatus(this, new MyAddStatusEventArgs("UcFileMaint SetRootDirectory:" + sfi.FileName + " After good translate"));
                     }
                     else
@@ -158,7 +158,8 @@ namespace GalneNex.UserControls
                         _RootDirectory = "";
                     }
                 }
-                _RootDirectory = value;
+                else
+                    _RootDirectory = value;
             }
         }
 
@@ -420,10 +421,12 @@ namespace GalneNex.UserControls
             // A fresh table is made on each load so columns and rows from a previous file do not
             // carry over.
             _parms = new DataTable("_parms");
+            bool read = true;
             if (PRDProcessServerCalls.ServerFileRead(ref _sfi))
             {
                 // The server lines are staged in a local file because ReadXml reads from a path; a
-                // failed delete or parse is ignored and leaves the table empty.
+                // failed delete is ignored, a failed write or parse leaves the table empty and
+                // LoadFile returns false.
                 try { File.Delete("holdxml.xml"); }
                 catch (Exception) { }
                 try
@@ -431,11 +434,11 @@ namespace GalneNex.UserControls
                     File.WriteAllLines("holdxml.xml", _sfi.FileLines.Cast<string>());
                     _parms.ReadXml("holdxml.xml");
                 }
-                catch (Exception) { }
+                catch (Exception) { read = false; }
             }
 
-            // When nothing could be read the table is given the standard columns, so a missing or
-            // unreadable file opens as an empty grid ready for new parameters.
+            // When nothing could be read the table is given the standard columns, so a missing
+            // file opens as an empty grid ready for new parameters.
             if (_parms.Columns.Count == 0)
             {
                 _parms.Columns.Add("Parameter");
@@ -451,7 +454,7 @@ namespace GalneNex.UserControls
             grdParms.DataSource = _parms;
             FormatGrid();
             // The properties text and Show File Info button are only set when the server info call
-            // succeeds; LoadFile still returns true either way.
+            // succeeds; LoadFile returns whether the file that was read could be parsed either way.
             if (PRDProcessServerCalls.ServerReadFileInfo(ref _sfi))
             {
                 _FileProperties = "Name: " + _sfi.FileName.TrimEnd() + System.Environment.NewLine +
@@ -471,7 +474,7 @@ namespace GalneNex.UserControls
                     "   Fsec Status:" + _sfi.RET_FSEC_STATUS;
                 this.btnShowInfo.Enabled = true;
             }
-            return true;
+            return read;
         }
 
         /// <summary>

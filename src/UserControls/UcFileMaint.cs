@@ -81,7 +81,7 @@ namespace GalneNex.UserControls
 
 					if (PRDProcessServerCalls.ServerFileTranslateName(ref sfi))
 					{
-						_RootDirectory = sfi.ProcessReturnValue;
+						_RootDirectory = sfi.ProcessReturnValue.TrimEnd();
 						MyAddStatus?.Invoke(this, new MyAddStatusEventArgs("UcFileMaint SetRootDirectory:" + sfi.FileName + " After good translate"));
 					}
 					else
@@ -91,10 +91,11 @@ namespace GalneNex.UserControls
 					}
 
 				}
-				// Runs on every non-empty value, so the translated or cleared result set just
-				// above is always replaced by the slash-terminated input. An empty value is stored
-				// as empty with no translate call.
-				_RootDirectory = value;
+				// An empty value is stored as empty with no translate call.
+				else
+				{
+					_RootDirectory = value;
+				}
 			}
 			get
 			{

@@ -77,8 +77,8 @@ namespace GalneNex.UserControls
         }
 
         /// <summary>
-        /// Names are compared after trimming both sides, so " abc" matches "abc". Any exception,
-        /// such as an empty cell in the reserved first row, is reported as "not found".
+        /// Names are compared after trimming both sides, so " abc" matches "abc". An empty cell,
+        /// such as the reserved first row when no "_profile" is listed, counts as an empty name.
         /// </summary>
         public bool ProfileExists(string Name) {
 
@@ -86,7 +86,7 @@ namespace GalneNex.UserControls
             {
                 for (int row = 0; row < GrdMain.RowCount; row++)
                 {
-                    if (GrdMain.GetCellValue(0, row).ToString().Trim() == Name.Trim())
+                    if (Convert.ToString(GrdMain.GetCellValue(0, row)).Trim() == Name.Trim())
                     {
                         return true;
                     }
@@ -109,7 +109,7 @@ namespace GalneNex.UserControls
             {
                 for (int row = 0; row < GrdMain.RowCount; row++)
                 {
-                    if (GrdMain.GetCellValue(0, row).ToString().Trim() == OldName.Trim())
+                    if (Convert.ToString(GrdMain.GetCellValue(0, row)).Trim() == OldName.Trim())
                     {
                         GrdMain.SetCellValue(0, row, NewName.Trim());
                     }
@@ -164,7 +164,7 @@ namespace GalneNex.UserControls
         /// </summary>
         private void Load_Profile(string ShowName = "")
         {
-            var sfi = new PRDProcessServerCalls.ServerFileInfo() { FileName = _RootDirectoryTemp + "tmpname" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp"};
+            var sfi = new PRDProcessServerCalls.ServerFileInfo() { FileName = _RootDirectoryTemp + "tmpname" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp"};
             Shared.GlobalMethods.AddToStatus(_screenType, "UcProcessing_Load_Load:tempname  sfi_FileList.FileName:" + sfi.FileName);
             sfi.FileLineLength = 256;
             sfi.ExecuteCommand = "ls -lh " + _RootDirectoryData + "*.desc";

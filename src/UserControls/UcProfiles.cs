@@ -111,8 +111,8 @@ namespace GalneNex.UserControls
             Load_Profile();
         }
         /// <summary>
-        /// Matches ignore leading and trailing blanks on both sides. A null Name or a null cell
-        /// value ends the search with false instead of throwing.
+        /// Matches ignore leading and trailing blanks on both sides. A null cell value, such as
+        /// the reserved first row when no "_profile" is listed, counts as an empty name.
         /// </summary>
         public bool ProfileExists(string Name)
         {
@@ -120,7 +120,7 @@ namespace GalneNex.UserControls
             {
                 for (int rowIndex = 0; rowIndex < GrdMain.RowCount; rowIndex++)
                 {
-                    if (GrdMain.GetCellValue(0, rowIndex).ToString().Trim() == Name.Trim())
+                    if (Convert.ToString(GrdMain.GetCellValue(0, rowIndex)).Trim() == Name.Trim())
                     {
                         return true;
                     }
@@ -142,7 +142,7 @@ namespace GalneNex.UserControls
             {
                 for (int rowIndex = 0; rowIndex < GrdMain.RowCount; rowIndex++)
                 {
-                    if (GrdMain.GetCellValue(0, rowIndex).ToString().Trim() == OldName.Trim())
+                    if (Convert.ToString(GrdMain.GetCellValue(0, rowIndex)).Trim() == OldName.Trim())
                     {
                         GrdMain.SetCellValue(0, rowIndex, NewName.Trim());
                     }
@@ -192,9 +192,9 @@ namespace GalneNex.UserControls
         {
 
             ServerFileInfo sfi_FileList = new ServerFileInfo();
-            // The timestamp uses a 12-hour clock ("hh") with no AM/PM, so loads twelve hours apart
-            // at the same clock time produce the same temp name.
-            sfi_FileList.FileName = _RootDirectoryTemp + "tmpname" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".tmp";
+            // The timestamp uses the 24-hour clock ("HH"), so loads twelve hours apart get
+            // different temp names.
+            sfi_FileList.FileName = _RootDirectoryTemp + "tmpname" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".tmp";
             GalneNex.Shared.GlobalMethods.AddToStatus(_screenType, "UcProfiles_Load_Load:tempname " + " sfi_FileList.FileName:" + sfi_FileList.FileName);
             sfi_FileList.FileLineLength = 256;
             sfi_FileList.ExecuteCommand = "ls -lh " + _RootDirectoryData + "*.desc";

@@ -220,11 +220,18 @@ namespace GalneNex.Tests
 
                 IServerStatus status = GlobalVariables.__js01SSCB;
                 status.NotifyStartProgress(null);
+                status.NotifyProgress(null, 20, "records");
                 status.NotifyProgress(null, 40, "records");
                 Assert.True(Main.tspStatus.Available);
                 Assert.Equal(40, Main.tspStatus.Value);
                 status.NotifyCloseProgress(null);
                 Assert.False(Main.tspStatus.Available);
+
+                // The next operation is followed by one progress handler, not one per earlier update.
+                status.NotifyStartProgress(null);
+                Delegate progress = (Delegate)typeof(GalneNex.Sockets.MyServerStatusCallBack).GetField("Progress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(status);
+                Assert.Single(progress.GetInvocationList());
+                status.NotifyCloseProgress(null);
             });
         }
 

@@ -130,6 +130,25 @@ namespace GalneNex.Tests
         }
 
         [Fact]
+        public void LaunchStopsWhenTheJclCannotBeSaved()
+        {
+            Runner("runner");
+            App.Ui(() =>
+            {
+                FrmProcessing form = OpenProcessing("runner");
+                App.Click(form, "MnuUpdateJCL_Click");
+                // A folder in the script's place makes the save fail while js could still start it.
+                string script = form.fmJCLLaunch.RootDirectory + form.fmJCLLaunch.FileName;
+                Directory.CreateDirectory(script);
+                App.Click(form, "MnuLaunchJob_Click");
+                Directory.Delete(script);
+                Assert.Contains("Fail to save JCL:", App.Dialogs);
+                Assert.DoesNotContain("Job #", form.fmLaunchResult.Contents);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void LaunchButtonOfAStepRowLoadsThatStep()
         {
             Runner("runner");

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Data;
 using System.IO;
@@ -30,6 +31,57 @@ namespace GalneNex.Tests
             Assert.DoesNotContain("inner", names);
             File.Delete(App.Area("Abc.desc"));
             Directory.Delete(App.Area("folder.desc"), true);
+        }
+
+        [Fact]
+        public void WithoutTheTemplateListedProfilesAreStillFoundAndRenamed()
+        {
+            ProfileTests.NewProfile("listed");
+            File.Move(App.Area("_profile.desc"), App.Area("_profile.hidden"));
+            try
+            {
+                App.Ui(() =>
+                {
+                    App.Open("OP01");
+                    UcProfiles profiles = GlobalVariables.__frmMain.ctlAPYProfiles;
+                    profiles.ReloadScreen();
+                    Assert.True(profiles.ProfileExists("listed"));
+                    profiles.UpdateSelectedProfileName("listed", "relisted");
+                    Assert.Contains("relisted", App.Names(profiles.GrdMain));
+
+                    App.Open("OP02");
+                    UcProcessing processing = GlobalVariables.__frmMain.ctlAPYProcessing;
+                    processing.ReloadScreen();
+                    Assert.True(processing.ProfileExists("listed"));
+                    processing.UpdateSelectedProfileName("listed", "relisted");
+                    Assert.Contains("relisted", App.Names(processing.GrdMain));
+                });
+            }
+            finally
+            {
+                File.Move(App.Area("_profile.hidden"), App.Area("_profile.desc"));
+                App.Ui(() => { GlobalVariables.__frmMain.ctlAPYProfiles.ReloadScreen(); GlobalVariables.__frmMain.ctlAPYProcessing.ReloadScreen(); });
+            }
+        }
+
+        [Fact]
+        public void FileEditorsKeepTheServersTranslationOfTheirRoot()
+        {
+            string data = Environment.GetEnvironmentVariable("TELTANOR_DATA");
+            App.Ui(() =>
+            {
+                Assert.Equal(data + "/data/", new UcFileMaint { RootDirectory = "$TELTANOR_DATA/data" }.RootDirectory);
+                Assert.Equal(data + "/data/", new UcFileGrid { RootDirectory = "$TELTANOR_DATA/data" }.RootDirectory);
+            });
+        }
+
+        [Fact]
+        public void AParameterFileThatIsNotXmlIsReportedWhenTheProfileOpens()
+        {
+            ProfileTests.NewProfile("badxml");
+            File.WriteAllText(App.Area("badxml.dtparms"), "not xml\n");
+            App.Ui(() => ProfileTests.OpenProfile("badxml").Close());
+            Assert.Contains("Fail to load profile Parms:badxml.dtparms", App.Dialogs);
         }
 
         [Fact]

@@ -81,11 +81,14 @@ namespace GalneNex.Tests
             {
                 FrmProfile form = OpenProfile("before");
                 App.Click(form, "MnuRename_Click");
+                form.FmStepsDesc.txtFile.Text = "Saved after the rename";
+                App.Click(form, "MnuSave_Click");
                 App.Click(form, "TsbCopyStep_Click");
                 form.Close();
             }, "after", "second");
             Assert.False(Directory.Exists(App.Area("before")));
             Assert.True(File.Exists(App.Area("after.dtparms")));
+            Assert.Equal("Saved after the rename", File.ReadAllText(App.Area("after/extract.desc")).Trim());
             Assert.True(File.Exists(App.Area("after/second.jcl")));
             Assert.Contains("second", File.ReadAllText(App.Area("after.steps")));
         }

@@ -41,9 +41,11 @@ namespace GalneNex.Tests
                 rpt.lstSteps.SelectedItem = "extract";
                 rpt.fmStepsDesc.txtFile.Text = "Edited on the report";
                 App.Click(rpt, "BtnProfileSave_Click");
+                Assert.False(rpt.btnStepDelete.Enabled);
 
                 App.Click(rpt, "BtnProfileCopy_Click");
                 Assert.True(File.Exists(App.Area("rptcopy.steps")), App.Dialogs);
+                Assert.True(rpt.lstProfiles.Enabled);
                 rpt.lstProfiles.SelectedItem = "rptcopy";
                 App.Click(rpt, "BtnProfileRename_Click");
                 Assert.True(File.Exists(App.Area("rptmoved/extract.jcl")), App.Dialogs);
@@ -81,6 +83,24 @@ namespace GalneNex.Tests
                 Thread.Sleep(100);
             App.Ui(() => { App.Click(rpt, "BtnCheckFileExists_Click"); GlobalVariables.__frmReport.Close(); });
             Assert.Contains("CheckFileExists returned status:01", App.Dialogs);
+        }
+
+        [Fact]
+        public void LaunchStopsWhenTheJobScriptCannotBeSaved()
+        {
+            RptPRDAPY rpt = App.Ui(() => OpenReport());
+            App.Ui(() =>
+            {
+                rpt.lstSelectProfile.SelectedItem = "_profile";
+                App.Click(rpt, "BtnUpdateJCL_Click");
+                string script = rpt.fmJCLLaunch.RootDirectory + rpt.fmJCLLaunch.FileName;
+                Directory.CreateDirectory(script);
+                App.Click(rpt, "BtnLaunch_Click");
+                Directory.Delete(script);
+                Assert.Contains("Fail to save JCL:", App.Dialogs);
+                Assert.DoesNotContain("Job #", rpt.fmLaunchResult.Contents);
+                GlobalVariables.__frmReport.Close();
+            });
         }
 
         [Fact]

@@ -121,7 +121,7 @@ namespace GalneNex.Tests
                 report.PRDAPY.qtxtReptTitle.Text = "Preset comment";
                 App.Click(report, "TlStrpBttnSave_Click");
                 report.PRDAPY.qtxtReptTitle.Text = "changed";
-                App.Click(report, "TlStrpBttnRetrieve_Click");
+                report.tlStrpBttnRetrieve.PerformClick();
                 Assert.Equal("Preset comment", report.PRDAPY.qtxtReptTitle.Text);
                 report.Close();
             });

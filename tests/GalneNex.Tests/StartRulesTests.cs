@@ -54,7 +54,14 @@ namespace GalneNex.Tests
             GlobalVariables.AppDatesType saved = GlobalVariables.__appDateCurFY;
             try
             {
-                App.Ui(() => GlobalMethods.ProcessGLServerCommands(null, Reply("03", "25" + "20250915" + "20250701" + "20260630")));
+                // A day-first culture on the client does not change how the server's dates read.
+                App.Ui(() =>
+                {
+                    System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                    try { GlobalMethods.ProcessGLServerCommands(null, Reply("03", "25" + "20250915" + "20250701" + "20260630")); }
+                    finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+                });
                 Assert.Equal(25, GlobalVariables.__appDateCurFY.__fy_no);
                 Assert.Equal(new DateTime(2025, 9, 15), GlobalVariables.__appDateCurFY.__App_date);
                 Assert.Equal(new DateTime(2026, 6, 30), GlobalVariables.__appDateCurFY.__fy_date_end);
@@ -77,6 +84,24 @@ namespace GalneNex.Tests
             MessageHeader = new TELTANORSocketProxy.MessageHeaderNET { strCmd = "36", strOption = "01", strStatus = status },
             StrInfo = info
         };
+
+        [Fact]
+        public void AReplyThatComesAfterATimeoutIsNotTakenAsTheAnswer()
+        {
+            App.Start();
+            // The timeout is raised while the server is still working on the request.
+            EventHandler timeout = (s, e) => ((ISocketCallback)GlobalVariables.__js01SCB).SCK_CB_ServerTimedOut(null);
+            GlobalVariables.__js01SSCB.StartProgress += timeout;
+            try
+            {
+                PRDProcessServerCalls.ServerFileInfo info = new PRDProcessServerCalls.ServerFileInfo { FileName = "/tmp/" };
+                Assert.False(App.Ui(() => PRDProcessServerCalls.ServerFileTranslateName(ref info)));
+            }
+            finally
+            {
+                GlobalVariables.__js01SSCB.StartProgress -= timeout;
+            }
+        }
 
         [Fact]
         public void ChgdisGivesAccessToTheFlaggedDistrictsAndTheOwnOne()
