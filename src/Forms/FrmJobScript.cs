@@ -22,16 +22,15 @@ namespace GalneNex.Forms
         private void FrmJobScript_KeyDown(object sender, KeyEventArgs e)
         {
       
-            KeyEventArgs v_keyEvent = e;
             try
             {
 
                 // Because == binds tighter than &, this reads as Control and not Alt and not
                 // Shift. The non-short-circuit & on bools still gives a plain logical and.
-                if (v_keyEvent.Control & v_keyEvent.Alt == false & v_keyEvent.Shift == false)
+                if (e.Control & e.Alt == false & e.Shift == false)
                 {
 
-                    if (v_keyEvent.KeyCode == Keys.Add)
+                    if (e.KeyCode == Keys.Add)
                     {
                         // 大きく
                         if (RichTextBox1.Font.SizeInPoints < 50F)
@@ -39,29 +38,29 @@ namespace GalneNex.Forms
                             // The check comes before the 1.5-point step, so the size can pass 50.
                             // For example, 49.5 becomes 51. A new Font is built because Font.Size
                             // is read-only.
-                            var v_font = new System.Drawing.Font(RichTextBox1.Font.FontFamily, Convert.ToSingle(RichTextBox1.Font.SizeInPoints + 1.5));
-                            var v_oldFont = RichTextBox1.Font;
-                            RichTextBox1.Font = v_font;
+                            var newFont = new System.Drawing.Font(RichTextBox1.Font.FontFamily, Convert.ToSingle(RichTextBox1.Font.SizeInPoints + 1.5));
+                            var oldFont = RichTextBox1.Font;
+                            RichTextBox1.Font = newFont;
                             // The form's own font, which the box starts with, is not released.
-                            if (v_oldFont != Font) v_oldFont.Dispose();
+                            if (oldFont != Font) oldFont.Dispose();
                         }
                     }
-                    else if (v_keyEvent.KeyCode == Keys.Subtract)
+                    else if (e.KeyCode == Keys.Subtract)
                     {
                         // 小さく
                         if (RichTextBox1.Font.SizeInPoints > 5F)
                         {    //最小で5
                             // Likewise the size can drop below 5. For example, 5.5 becomes 4.
-                            var v_font = new System.Drawing.Font(RichTextBox1.Font.FontFamily, Convert.ToSingle(RichTextBox1.Font.SizeInPoints - 1.5));
-                            var v_oldFont = RichTextBox1.Font;
-                            RichTextBox1.Font = v_font;
-                            if (v_oldFont != Font) v_oldFont.Dispose();
+                            var newFont = new System.Drawing.Font(RichTextBox1.Font.FontFamily, Convert.ToSingle(RichTextBox1.Font.SizeInPoints - 1.5));
+                            var oldFont = RichTextBox1.Font;
+                            RichTextBox1.Font = newFont;
+                            if (oldFont != Font) oldFont.Dispose();
                         }
                     }
                 }
 
             }
-            catch (Exception exceptionExceptionObject)
+            catch (Exception)
             {
             }
         }
@@ -69,18 +68,17 @@ namespace GalneNex.Forms
         private void FrmJobScript_KeyUp(object sender, KeyEventArgs e)
         {
       
-            KeyEventArgs v_keyEvent = e;
             try
             {
 
                 // F12 closes the form on key release, not on press.
-                if (v_keyEvent.KeyCode == Keys.F12)
+                if (e.KeyCode == Keys.F12)
                 {
                     Close();
                 }
 
             }
-            catch (Exception exceptionExceptionObject)
+            catch (Exception)
             {
             }
         }
