@@ -288,7 +288,7 @@ namespace GalneNex.Forms
                 {
                     this.enterKey = false;
                     TreeView tv = (TreeView)sender;
-                    TreeNode tn = tv.SelectedNode as TreeNode;
+                    TreeNode tn = tv.SelectedNode;
                     LinkNode ln = null;
                     ln = tn as LinkNode;
                     if (ln == null)
@@ -335,7 +335,7 @@ namespace GalneNex.Forms
             try
             {
                 TreeView tv = (TreeView)sender;
-                TreeNode tn = tv.SelectedNode as TreeNode;
+                TreeNode tn = tv.SelectedNode;
                 LinkNode ln = null;
 
                 ln = tn as LinkNode;
@@ -386,18 +386,18 @@ namespace GalneNex.Forms
             // Search covers three levels only: roots, their children and grandchildren, and
             // matching only colours the lower two. Matches get a yellow background, or red when
             // the tree itself is yellow so they still stand out. An empty search or the
-            // placeholder text resets colours and sets is_find, which turns off the collapse and
+            // placeholder text resets colours and sets isReset, which turns off the collapse and
             // expand pass.
             try
             {
                 Color backColor = tvMain.BackColor;
                 Color foreColor = tvMain.ForeColor;
-                string SearChTeXt = Search_Text.ToUpper().Trim();
-                bool is_FirstSearch_N = false;
-                bool is_find = false;
+                string upperSearchText = Search_Text.ToUpper().Trim();
+                bool noMatchInRoot = false;
+                bool isReset = false;
                 foreach (TreeNode n1 in tvMain.Nodes)
                 {
-                    is_FirstSearch_N = true;
+                    noMatchInRoot = true;
 
                     foreach (TreeNode n2 in n1.Nodes)
                     {
@@ -405,9 +405,9 @@ namespace GalneNex.Forms
                         {
                             n2.BackColor = backColor;
                             n2.ForeColor = foreColor;
-                            is_find = true;
+                            isReset = true;
                         }
-                        else if (n2.Text.ToUpper().Contains(SearChTeXt))
+                        else if (n2.Text.ToUpper().Contains(upperSearchText))
                         {
                             // On a white-text tree, matches switch to black so the text stays
                             // readable on the highlight.
@@ -425,23 +425,23 @@ namespace GalneNex.Forms
                                 n2.BackColor = Color.Yellow;
                             }
 
-                            is_FirstSearch_N = false;
+                            noMatchInRoot = false;
                         }
                         else
                         {
                             n2.BackColor = backColor;
                             n2.ForeColor = foreColor;
                         }
-                        bool is_second_serch_N = true;
+                        bool noMatchInBranch = true;
                         foreach (TreeNode n3 in n2.Nodes)
                         {
                             if (Search_Text == TeltanorSearchBox.DefaultText || String.IsNullOrWhiteSpace(Search_Text))
                             {
                                 n3.BackColor = backColor;
                                 n3.ForeColor = foreColor;
-                                is_find = true;
+                                isReset = true;
                             }
-                            else if (n3.Text.ToUpper().Contains(SearChTeXt))
+                            else if (n3.Text.ToUpper().Contains(upperSearchText))
                             {
                                 if (foreColor.ToArgb() == Color.White.ToArgb())
                                 {
@@ -455,8 +455,8 @@ namespace GalneNex.Forms
                                 {
                                     n3.BackColor = Color.Yellow;
                                 }
-                                is_second_serch_N = false;
-                                is_FirstSearch_N = false;
+                                noMatchInBranch = false;
+                                noMatchInRoot = false;
                             }
                             else
                             {
@@ -464,9 +464,9 @@ namespace GalneNex.Forms
                                 n3.ForeColor = foreColor;
                             }
                         }
-                        if (!is_find)
+                        if (!isReset)
                         {
-                            if (is_second_serch_N)
+                            if (noMatchInBranch)
                             {
                                 n2.Collapse();
                             }
@@ -476,9 +476,9 @@ namespace GalneNex.Forms
                             }
                         }
                     }
-                    if (!is_find)
+                    if (!isReset)
                     {
-                        if (is_FirstSearch_N)
+                        if (noMatchInRoot)
                         {
                             n1.Collapse();
                         }
@@ -504,8 +504,7 @@ namespace GalneNex.Forms
         {
             this.tslDate.Text = System.DateTime.Now.ToShortDateString();
             this.tslTime.Text = System.DateTime.Now.ToShortTimeString();
-            string stS = "Yr: " + TELTANORClass.UserYear + " Dist: " + TELTANORClass.UserDiNo + " Site: " + TELTANORClass.UserSite;
-            tslInfo.Text = stS;
+            tslInfo.Text = "Yr: " + TELTANORClass.UserYear + " Dist: " + TELTANORClass.UserDiNo + " Site: " + TELTANORClass.UserSite;
         }
 
         private void RegisterEventDelegates()

@@ -236,10 +236,7 @@ namespace GalneNex.Reports
 
         private string GetDistString()
         {
-            string DistData = new string(Convert.ToChar("N"), 98);
-
-            return DistData;
-
+            return new string('N', 98);
         }
 
         public static void Send(ref string msgSend)
@@ -247,11 +244,11 @@ namespace GalneNex.Reports
             string dinoID = TELTANORClass.UserDiNo.PadLeft(2, '0');
             string year = TELTANORClass.UserYear.PadLeft(2, '0');
             string site = TELTANORClass.UserSite.PadLeft(4, '0');
-            string OI = "PRDAPYST.!PJSCH.!PACT         ";
+            string jobPrefix = "PRDAPYST.!PJSCH.!PACT         ";
             string userID = "USERNAMEPASSWORDACCOUNT1PP";
             string strData = GlobalVariables.__frmReport.PRDAPY.GetData();
             string dataLen = CoreRoutines.GetFixedLengthString(strData.Length, 4, '0', false);
-            msgSend = OI + new string(' ', 8) + dinoID + site + year + userID + dataLen + strData;
+            msgSend = jobPrefix + new string(' ', 8) + dinoID + site + year + userID + dataLen + strData;
         }
 
         public void ClearField()
