@@ -134,7 +134,7 @@ namespace GalneNex
                 {
                 get
                     {
-                    string Return = "";
+                    string jobNumber = "";
                     // read values from variables
                     for (int i = 0; i <= _FileLines.Count - 1; i++)
                         {
@@ -144,11 +144,11 @@ namespace GalneNex
                             {
                             // PadRight(10) keeps Substring(5, 5) in range. For a line of just "Job
                             // #7" it returns "7" followed by four spaces.
-                            Return = _FileLines[i].ToString().PadRight(10).Substring(5, 5);
+                            jobNumber = _FileLines[i].ToString().PadRight(10).Substring(5, 5);
                             break;
                             }
                         }
-                    return Return;
+                    return jobNumber;
                     }
                 // The getter reads FileLines, not this stored value.
                 set

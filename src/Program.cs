@@ -42,8 +42,8 @@ namespace GalneNex
 								// Rebuilds "desc" from the raw joined arguments, taking the text
 								// between "desc=" and the next comma, or the end when no comma
 								// follows it.
-								TELTANORGlobal.CmdLineDictionary.Add("desc", string.Join("", cmdArgs).ToString().Substring(string.Join("", cmdArgs).ToString().IndexOf("desc=") + 5,
-									(string.Join("", cmdArgs).ToString() + ",").IndexOf(",", string.Join("", cmdArgs).ToString().IndexOf("desc=")) - string.Join("", cmdArgs).ToString().IndexOf("desc=") - 5));
+								TELTANORGlobal.CmdLineDictionary.Add("desc", string.Join("", cmdArgs).Substring(string.Join("", cmdArgs).IndexOf("desc=") + 5,
+									(string.Join("", cmdArgs) + ",").IndexOf(",", string.Join("", cmdArgs).IndexOf("desc=")) - string.Join("", cmdArgs).IndexOf("desc=") - 5));
 							}
 							catch (Exception) { }
 						}

@@ -764,15 +764,15 @@ namespace GalneNex
                 }
 
                 // If splitting fails it returns null, and the loop below then throws.
-                string[] TMP = GlobalMethods.SplitRecords(RecordBuffers, BUFFER_LENGTH);
+                string[] records = GlobalMethods.SplitRecords(RecordBuffers, BUFFER_LENGTH);
                 Application.DoEvents();
                 
-                for (int I = TMP.GetLowerBound(0); I <= TMP.GetUpperBound(0); I++)
+                for (int I = records.GetLowerBound(0); I <= records.GetUpperBound(0); I++)
                 {
                     // The array is grown one slot at a time, up to the record count, so it holds
                     // only the nodes just parsed. Items past the split result are never written.
                     Array.Resize(ref searchResults, I + 1);
-                    searchResults[I] = FromString(TMP[I]);
+                    searchResults[I] = FromString(records[I]);
                 }
                 
                 GlobalVariables.__IsProcessing = false;
