@@ -844,18 +844,18 @@ namespace GalneNex.Forms
 				// Writes the same 30-column layout that LoadStepsForProfileSetup parses. The name
 				// must already be 30 characters or fewer, or "step" lands outside columns 30 to 33
 				// and the line is no longer seen as a step.
-				this.FmProfileSteps.LineAdd((newstepname.PadRight(30, ' ').ToString() + "step"));
+				this.FmProfileSteps.LineAdd((newstepname.PadRight(30, ' ') + "step"));
 			} else if (changeoption == "rename") {
 				// Matches the old line by its exact padded text. A line with different spacing, or
 				// one commented out with '#', is not matched.
-				this.FmProfileSteps.LineReplace((newstepname.PadRight(30, ' ').ToString() + "step"), (oldstepname.PadRight(30, ' ').ToString() + "step"));
+				this.FmProfileSteps.LineReplace((newstepname.PadRight(30, ' ') + "step"), (oldstepname.PadRight(30, ' ') + "step"));
 				// The step name is also a key in the .dtparms grid, so that grid is renamed and
 				// saved here along with the steps file.
 				FgProfileParms.RenameStep(oldstepname, newstepname);
 				FgProfileParms.SaveFileFromScreen();
                 FgStepParms.SelectedStep = newstepname;
 			} else if (changeoption == "delete") {
-				this.FmProfileSteps.LineDelete((oldstepname.PadRight(30, ' ').ToString() + "step"));
+				this.FmProfileSteps.LineDelete((oldstepname.PadRight(30, ' ') + "step"));
 			}
 			// Only the steps file is written here. The per-step files are copied, moved or removed
 			// afterwards by the caller, so a later command failure leaves the steps file already
