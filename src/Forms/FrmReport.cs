@@ -497,12 +497,11 @@ namespace GalneNex.Forms
 
 
             // 128 characters per job script
-            TELTANORSocketProxy sock = (TELTANORSocketProxy)sender;
 
             // Each job script entry is 128 characters of StrInfo; a partial tail counts as one
             // more entry. Example: a 300-character reply gives 300/128 = 2 whole entries,
             // remainder 44, so 3 entries. An empty reply gives 0 entries.
-            intTotalEntries = Convert.ToInt32(args.StrInfo.Length / 128);
+            intTotalEntries = args.StrInfo.Length / 128;
             if (args.StrInfo.Length % 128 != 0) intTotalEntries++;
 
 
@@ -527,18 +526,18 @@ namespace GalneNex.Forms
         }
 
 
-        private string GetJobScriptLine(string s1)
+        private string GetJobScriptLine(string entry)
         {
             string feed = "";
             // Only an exact, untrimmed "PACT" entry gets the " !" prefix and no line break. Every
             // other entry is trimmed, gets a leading space and ends with a newline.
-            if (s1 == "PACT")
+            if (entry == "PACT")
             {
-                feed = feed + " !" + s1.Trim();
+                feed = feed + " !" + entry.Trim();
             }
             else
             {
-                feed = feed + " " + s1.Trim() + Environment.NewLine;
+                feed = feed + " " + entry.Trim() + Environment.NewLine;
             }
             return feed;
         }
