@@ -115,7 +115,7 @@ namespace GalneNex.Forms
 				string OldStepName = this.LstSteps.Items[this.LstSteps.SelectedIndex].ToString();
 				// The steps file is updated before any file is copied. If a later copy fails, the
 				// new step is already listed.
-				if ((UpdateProfilSteps("copy", _selectedProfile, OldStepName, NewStepName) == false)) {
+				if ((UpdateProfileSteps("copy", _selectedProfile, OldStepName, NewStepName) == false)) {
 					MessageBox.Show("Failure to create copy of Step", "Copy Step");
 					return;
 				}
@@ -219,7 +219,7 @@ namespace GalneNex.Forms
 
 				// The selected name is read again for every command below. This relies on the
 				// selection not changing until the list is reloaded at the end.
-				if ((UpdateProfilSteps("delete", _selectedProfile, this.LstSteps.Items[this.LstSteps.SelectedIndex].ToString(), "") == false)) {
+				if ((UpdateProfileSteps("delete", _selectedProfile, this.LstSteps.Items[this.LstSteps.SelectedIndex].ToString(), "") == false)) {
 					MessageBox.Show("Failure to delete Step", "delete Step");
 					return;
 				}
@@ -320,7 +320,7 @@ namespace GalneNex.Forms
 
 				// The steps line and the .dtparms grid are renamed before the files are moved with
 				// mv.
-				if ((UpdateProfilSteps("rename", _selectedProfile, OldStepName, txt) == false)) {
+				if ((UpdateProfileSteps("rename", _selectedProfile, OldStepName, txt) == false)) {
 					MessageBox.Show("Failure to rename Step", "rename Step");
 					return;
 				}
@@ -829,10 +829,10 @@ namespace GalneNex.Forms
         /// </summary>
         /// <param name="changeoption">copy, rename or delete</param>
         /// <param name="profilename">profile</param>
-        /// <param name="oldstepname">step name, alkways has old name</param>
+        /// <param name="oldstepname">step name, always has old name</param>
         /// <param name="newstepname">new name is change to rename</param>
         /// <returns></returns>
-        private bool UpdateProfilSteps(string changeoption, string profilename, string oldstepname, string newstepname)
+        private bool UpdateProfileSteps(string changeoption, string profilename, string oldstepname, string newstepname)
 		{
 			// Returns true only when the steps file was saved.
 			bool returnValue = false;
