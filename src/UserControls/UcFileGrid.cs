@@ -39,7 +39,7 @@ namespace GalneNex.UserControls
             lblFileName.Text = "";
         }
 
-        private void UcFileMaint_Load(object sender, EventArgs e)
+        private void UcFileGrid_Load(object sender, EventArgs e)
         {
 
         }
